@@ -221,7 +221,7 @@ namespace SteamLib
                 PhiDelta = fnRegion3PhiDelta((Estimate[0] * Rhoc), (Tc / Estimate[1]));
                 PhiTow = fnRegion3PhiTow((Estimate[0] * Rhoc), (Tc / Estimate[1]));
                 PhiDeltaDelta = fnRegion3PhiDeltaDelta((Estimate[0] * Rhoc), (Tc / Estimate[1]));
-                PhiDelta_Tow = fnRegion3PhiDelta_Tow((Estimate[0] * Rhoc), (Tc / Estimate[1]));
+                PhiDelta_Tow = fnRegion3PhiDeltaTow((Estimate[0] * Rhoc), (Tc / Estimate[1]));
                 PhiTowTow = fnRegion3PhiTowTow((Estimate[0] * Rhoc), (Tc / Estimate[1]));
 
 
@@ -583,7 +583,7 @@ namespace SteamLib
                 PhiDelta = fnRegion3PhiDelta((Estimate[0] * Rhoc), (Tc / Estimate[1]));
                 PhiTow = fnRegion3PhiTow((Estimate[0] * Rhoc), (Tc / Estimate[1]));
                 PhiDeltaDelta = fnRegion3PhiDeltaDelta((Estimate[0] * Rhoc), (Tc / Estimate[1]));
-                PhiDelta_Tow = fnRegion3PhiDelta_Tow((Estimate[0] * Rhoc), (Tc / Estimate[1]));
+                PhiDelta_Tow = fnRegion3PhiDeltaTow((Estimate[0] * Rhoc), (Tc / Estimate[1]));
                 PhiTowTow = fnRegion3PhiTowTow((Estimate[0] * Rhoc), (Tc / Estimate[1]));
                 
 
@@ -886,7 +886,7 @@ namespace SteamLib
             Sigma = (s) / 4.4;
 
            v3a = 0.0;
-           for (int i = 0; i < 27; i++)
+           for (int i = 0; i < 28; i++)
            {
                v3a = v3a + Tablev3anArray[i] * (Math.Pow(Pi + 0.187, Tablev3aIArray[i])) * (Math.Pow(Sigma - 0.755, Tablev3aJArray[i]));
 
@@ -1305,7 +1305,7 @@ namespace SteamLib
                 PhiTow = fnRegion3PhiTow((Delta * Rhoc), (Tc / Tow));
                 PhiDelta = fnRegion3PhiDelta((Delta * Rhoc), (Tc / Tow));
                 PhiTowTow = fnRegion3PhiTowTow((Delta * Rhoc), (Tc / Tow));
-                PhiDelta_Tow = fnRegion3PhiDelta_Tow((Delta * Rhoc), (Tc / Tow));
+                PhiDelta_Tow = fnRegion3PhiDeltaTow((Delta * Rhoc), (Tc / Tow));
                 PhiDeltaDelta = fnRegion3PhiDeltaDelta((Delta * Rhoc), (Tc / Tow));
 
 

@@ -60,7 +60,7 @@ namespace SteamLib
                 Gammar = fnRegion5Gammar(Pi, 1000 / Tow);
                 GammaTow0 = fnRegion5GammaTow0(Pi, 1000 / Tow);
                 GammaTowr = fnRegion5GammaTowr(Pi, 1000 / Tow);
-                GammaTowr_Pi = fnRegion5GammaTowr_Pi(Pi, 1000 / Tow);
+                GammaTowr_Pi = fnRegion5GammaPiTowr(Pi, 1000 / Tow);
                 GammaTowTow0 = fnRegion5GammaTowTow0(Pi, 1000 / Tow);
                 GammaTowTowr = fnRegion5GammaTowTowr(Pi, 1000 / Tow);
                 // The ideal-gas part of dGamma/dPi is exactly 1 / Pi, so it needs no function

@@ -25,7 +25,7 @@ namespace SteamLib
             P1 = sRegion1Calc(100.0, 273.15);
             P2 = sRegion1Calc(100.0, 273.15);
             P3 = sRegion1Calc(100.0, 623.15);
-            P4 = EnthalpyRegion1Calc(100.0, Region1BackCalcTps(100.0, s));
+            P4 = EnthalpyRegion1Calc(100.0, Region1BackCalcTPs(100.0, s));
             // The backward temperature gets 0.024 added before the test at 273.15 K. That lets
             // points that land a little below 273.15 through the backward equations still count as
             // Region 1.
