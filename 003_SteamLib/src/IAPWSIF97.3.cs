@@ -176,7 +176,7 @@ namespace SteamLib
             double _alphav = alphavRegion3Calc(1 / volume, temperature);
             double _Cp = CpRegion3Calc(1 / volume, temperature);
 
-            _IsoThrottCoeff = volume * (1 - temperature * _alphav) - _Cp;
+            _IsoThrottCoeff = volume * (1 - temperature * _alphav);
             return _IsoThrottCoeff;
         }
 
