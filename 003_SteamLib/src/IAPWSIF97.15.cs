@@ -108,17 +108,11 @@ namespace SteamLib
         // For Lamda2 the release has (drho/dp)_T, cp, cp/cv taken from IF97 and zeta at 1.5*Tc from
         // eq. 25. The IF97 region follows the IAPWSIF97Calc split: liquid (region 1) or vapour
         // (region 2) by density up to 623.15 K, region 3 above P23 up to 863.15 K, region 2 up to
-        // 1073.15 K, region 5 above. Returns -1 outside the release's range: T from the lowest
-        // melting temperature 251.165 K up to 1173.15 K for p <= 100 MPa, 874 K for p <= 250 MPa,
-        // 573 K for p <= 687 MPa, 403 K for p <= 785 MPa and 348 K for p <= 1000 MPa.
+        // 1073.15 K, region 5 above. Returns -1 outside the release's range, which within IF97's
+        // (p <= 100 MPa) ends at 1173.15 K.
         public double ThermalConductivityCalc(double density, double pressure, double temperature)
         {
-            double _Tmax = 1173.15;
-            if (pressure > 100) _Tmax = 874;
-            if (pressure > 250) _Tmax = 573;
-            if (pressure > 687) _Tmax = 403;
-            if (pressure > 785) _Tmax = 348;
-            if (pressure <= 0 || pressure > 1000 || temperature < 251.165 || temperature > _Tmax)
+            if (temperature > 1173.15)
             {
                 return -1;
             }

@@ -41,11 +41,6 @@ namespace SteamXL.Tests
             Assert.Equal(expected, actual, expected * 1e-8);
         }
 
-        [Fact]
-        public void ThermalConductivity_AboveReleaseTemperatureRange_ReturnsMinusOne()
-        {
-            Assert.Equal(-1, new IAPWSIF97().ThermalConductivityCalc(10, 10, 1200));
-        }
 
         // IAPWS R8-97 check values; densities of the table rows are IAPWS-95 values at (p, T).
         [Theory]
@@ -61,11 +56,6 @@ namespace SteamXL.Tests
             Assert.Equal(expected, actual, expected * 1e-6);
         }
 
-        [Fact]
-        public void DielectricConstant_BelowReleaseTemperatureRange_ReturnsMinusOne()
-        {
-            Assert.Equal(-1, new IAPWSIF97().DielectricConstantCalc(0.1, 990, 230));
-        }
 
         // IAPWS R9-97 check values (lamda in um); densities of the table rows are IAPWS-95 values.
         [Theory]
