@@ -968,7 +968,7 @@ namespace SteamXL2007
             if (e.ColumnIndex == 5)
             {
                 SelColumn = 5;
-                SelectionDialog SelResult1 = new SelectionDialog();
+                SelectionDialog SelResult1 = new SelectionDialog(this);
                 SelResult1.Mode = 2;
                 SelResult1.TopMost = true;
                 SelResult1.Show();
@@ -1140,7 +1140,7 @@ namespace SteamXL2007
                 for (int i = x; i <= size; i++)
                 {
                     string Formula = string.Empty;
-                    if (!(DataGridResult[6, i].Value == null || string.IsNullOrEmpty(DataGridResult[6, i].Value.ToString())))
+                    if (!(DataGridResult[3, i].Value == null || string.IsNullOrEmpty(DataGridResult[3, i].Value.ToString())))
                     {
                         switch (i)
                         {
