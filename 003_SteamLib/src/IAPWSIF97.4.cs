@@ -950,7 +950,7 @@ namespace SteamLib
             s = entropy;
             h = enthalpy;
             // collocates the estimated pressure and temperature
-            Estimate[0] = num / 16.53;
+            Estimate[0] = num;
             Estimate[1] = 1386.0 / num2;
 
 
@@ -1080,8 +1080,8 @@ namespace SteamLib
             MatrixX[1] = (1386.0 / MatrixX[1]);
 
             object[] myArray = new object[2];
-            // Index 0 is pi = p/16.53, not MPa; it is not scaled back. Index 1 has already been
-            // converted to kelvin above.
+            // Index 0 is the pressure in MPa, which the region 1 functions take. Index 1 has
+            // already been converted to kelvin above.
             myArray[0] = MatrixX[0];
             myArray[1] = MatrixX[1];
 

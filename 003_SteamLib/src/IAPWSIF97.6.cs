@@ -413,15 +413,16 @@ namespace SteamLib
             if (pressure >= 16.5291643)
             {
                 // T23 is assigned only for pressures at or above this limit. Below it, htempRight3
-                // is computed from whatever T23 already holds.
+                // is computed at the saturation temperature.
                 this.T23 = T23Eqn(P);
             }
+            else { this.T23 = this.Ts; }
             //10.
             this.Ts2a = SaturationTemperature(4.00);
             // h2aLeft2 is fixed at the saturated steam enthalpy for 4 MPa. It does not depend on
             // the input pressure.
             this.h2aLeft2 = EnthalpyRegion2Calc(4.00, Ts2a);
-            this.h2aLeft = EnthalpyRegion2Calc(pressure, SaturationTemperature(pressure));
+            this.hRight3to4 = this.h2aLeft = EnthalpyRegion2Calc(pressure, SaturationTemperature(pressure));
             this.h2aRight = EnthalpyRegion2Calc(pressure, 1073.15);
             //12.
             this.htempRight3 = EnthalpyRegion2Calc(pressure, T23);

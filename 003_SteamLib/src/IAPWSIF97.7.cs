@@ -660,12 +660,13 @@ namespace SteamLib
             sRight1 = sRegion1Calc(press, 623.15);
             Ps3_s = BoundaryPs3s(entropy);
             sc = 4.41202148223476;
-            // T23 is recomputed only at or above this pressure. Below it, sRight3 uses the T23
-            // field left by an earlier call, or its default value.
+            // T23 is recomputed only at or above this pressure. Below it, sRight3 uses the
+            // saturation temperature.
             if (press >= 16.5291643)
             {
                 T23 = T23Eqn(press);
             }
+            else { T23 = Ts; }
             sRight3 = sRegion2Calc(press, T23);
             sLeft2a = sRegion2Calc(press, Ts);
             sRight2a = sRegion2Calc(press, 1073.15);

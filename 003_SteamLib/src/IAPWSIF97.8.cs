@@ -356,7 +356,7 @@ namespace SteamLib
             // The result stays 0 for pressures above 22.064, because neither branch runs.
             double density1 = 0;
             double P = pressure;
-            T = SaturationTemperature(P);
+            double T = SaturationTemperature(P);
             // Below the critical pressure, the IAPWS95 liquid density at the saturation
             // temperature seeds Region3DensityCalc.
             if (P < 22.064)
@@ -377,7 +377,7 @@ namespace SteamLib
             IAPWS95 newIAPWS95 = new IAPWS95();
             double density2 = 0;
             double P = pressure;
-            T = SaturationTemperature(P);
+            double T = SaturationTemperature(P);
             // This mirrors the liquid case but is seeded with the vapour density. At the critical
             // pressure both phases share the density 322.
             if (P < 22.064)

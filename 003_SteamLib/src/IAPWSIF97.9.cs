@@ -133,7 +133,7 @@ namespace SteamLib
                      // On the liquid side, a density at or above the saturated liquid density is
                      // region 3 and anything lighter is two-phase. A density of exactly 322 is
                      // handled only by the vapour-side test above.
-                     if ((density < v3spec) && (density < 322))
+                     if ((density < v3spec) && (density > 322))
                      {
                          spmaxcrp = Region3DensityCalc(psat, temperature, Region3SaturationLiqCalcSatT(temperature));
                          if (density >= spmaxcrp)
@@ -384,7 +384,7 @@ namespace SteamLib
                          }
                          // Vapour-like side: region 3 holds only above the saturated vapour
                          // enthalpy at this temperature.
-                         if ((enthalpy > hspbound) && (enthalpy <= hspmaxstp))
+                         if ((enthalpy > hspbound) && (enthalpy <= hspmaxcrp))
                          {
                              if (enthalpy > hspmaxstt)
                              {

@@ -222,7 +222,7 @@ namespace SteamLib
                 // The same relation as in region 1, u/(RT) = tau*GammaTow - Pi*GammaPi, with ideal
                 // and residual parts summed and 540 K as the reducing temperature.
                 Fn = (intenergy * Tguess / (R * 540)) - Tguess * (GammaTow0 + GammaTowr) + Pi * (GammaPi0 + GammaPir);
-                FnDot = (intenergy / (R * 540)) - (Tguess * GammaTowTow0 + GammaTow0) - (Tow * GammaTowTowr + GammaTowr) + Pi * GammaPiTowr;
+                FnDot = (intenergy / (R * 540)) - (Tguess * GammaTowTow0 + GammaTow0) - (Tguess * GammaTowTowr + GammaTowr) + Pi * GammaPiTowr;
 
                 Tguessold = Tguess - Fn / FnDot;
 
