@@ -134,19 +134,30 @@ namespace SteamLib
 
         #region Region 3 v(p,T) backward equations, SR5-05
         /// <summary>
+        /// SR5-05 backward equation v(p,T) of one subregion: v = v* [sum n (Pi - a)^(c I) (Theta -
+        /// b)^(d J)]^e with Pi = p/p*, Theta = T/T*; the arguments after the tables are v*, p*, T*,
+        /// a, b, c, d and e of the subregion.
+        /// </summary>
+        private double SubRegion3Volume(double pressure, double temperature, double[] n, int[] I, int[] J,
+            double vStar, double pStar, double tStar, double a, double b, double c, double d, double e)
+        {
+            double _Pi = pressure / pStar;
+            double _Theta = temperature / tStar;
+            double _Sum = 0.0;
+            for (int i = 0; i < n.Length; i++)
+            {
+                _Sum = _Sum + n[i] * Math.Pow(_Pi - a, c * I[i]) * Math.Pow(_Theta - b, d * J[i]);
+            }
+            return Math.Pow(_Sum, e) * vStar;
+        }
+
+        /// <summary>
         /// SR5-05 v(p,T) of subregion 3a. p in MPa, T in K, v in m3/kg.
         /// </summary>
         public double SubRegion3a(double pressure, double temperature)
         {
-            // v* = 0.0024 m3/kg, p* = 100 MPa, T* = 760 K, a = 0.085, b = 0.817, c = 1, d = 1, e = 1
-            double _Pi = pressure / 100.0;
-            double _Theta = temperature / 760.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 30; i++)
-            {
-                _Sum = _Sum + Tablev_PT3anArray[i] * Math.Pow(_Pi - 0.085, Tablev_PT3aIArray[i]) * Math.Pow(_Theta - 0.817, Tablev_PT3aJArray[i]);
-            }
-            return _Sum * 0.0024;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3anArray, Tablev_PT3aIArray, Tablev_PT3aJArray,
+                0.0024, 100, 760, 0.085, 0.817, 1, 1, 1);
         }
 
         /// <summary>
@@ -154,15 +165,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3b(double pressure, double temperature)
         {
-            // v* = 0.0041 m3/kg, p* = 100 MPa, T* = 860 K, a = 0.28, b = 0.779, c = 1, d = 1, e = 1
-            double _Pi = pressure / 100.0;
-            double _Theta = temperature / 860.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 32; i++)
-            {
-                _Sum = _Sum + Tablev_PT3bnArray[i] * Math.Pow(_Pi - 0.28, Tablev_PT3bIArray[i]) * Math.Pow(_Theta - 0.779, Tablev_PT3bJArray[i]);
-            }
-            return _Sum * 0.0041;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3bnArray, Tablev_PT3bIArray, Tablev_PT3bJArray,
+                0.0041, 100, 860, 0.28, 0.779, 1, 1, 1);
         }
 
         /// <summary>
@@ -170,15 +174,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3c(double pressure, double temperature)
         {
-            // v* = 0.0022 m3/kg, p* = 40 MPa, T* = 690 K, a = 0.259, b = 0.903, c = 1, d = 1, e = 1
-            double _Pi = pressure / 40.0;
-            double _Theta = temperature / 690.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 35; i++)
-            {
-                _Sum = _Sum + Tablev_PT3cnArray[i] * Math.Pow(_Pi - 0.259, Tablev_PT3cIArray[i]) * Math.Pow(_Theta - 0.903, Tablev_PT3cJArray[i]);
-            }
-            return _Sum * 0.0022;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3cnArray, Tablev_PT3cIArray, Tablev_PT3cJArray,
+                0.0022, 40, 690, 0.259, 0.903, 1, 1, 1);
         }
 
         /// <summary>
@@ -186,15 +183,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3d(double pressure, double temperature)
         {
-            // v* = 0.0029 m3/kg, p* = 40 MPa, T* = 690 K, a = 0.559, b = 0.939, c = 1, d = 1, e = 4
-            double _Pi = pressure / 40.0;
-            double _Theta = temperature / 690.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 38; i++)
-            {
-                _Sum = _Sum + Tablev_PT3dnArray[i] * Math.Pow(_Pi - 0.559, Tablev_PT3dIArray[i]) * Math.Pow(_Theta - 0.939, Tablev_PT3dJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0029;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3dnArray, Tablev_PT3dIArray, Tablev_PT3dJArray,
+                0.0029, 40, 690, 0.559, 0.939, 1, 1, 4);
         }
 
         /// <summary>
@@ -202,15 +192,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3e(double pressure, double temperature)
         {
-            // v* = 0.0032 m3/kg, p* = 40 MPa, T* = 710 K, a = 0.587, b = 0.918, c = 1, d = 1, e = 1
-            double _Pi = pressure / 40.0;
-            double _Theta = temperature / 710.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 29; i++)
-            {
-                _Sum = _Sum + Tablev_PT3enArray[i] * Math.Pow(_Pi - 0.587, Tablev_PT3eIArray[i]) * Math.Pow(_Theta - 0.918, Tablev_PT3eJArray[i]);
-            }
-            return _Sum * 0.0032;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3enArray, Tablev_PT3eIArray, Tablev_PT3eJArray,
+                0.0032, 40, 710, 0.587, 0.918, 1, 1, 1);
         }
 
         /// <summary>
@@ -218,15 +201,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3f(double pressure, double temperature)
         {
-            // v* = 0.0064 m3/kg, p* = 40 MPa, T* = 730 K, a = 0.587, b = 0.891, c = 0.5, d = 1, e = 4
-            double _Pi = pressure / 40.0;
-            double _Theta = temperature / 730.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 42; i++)
-            {
-                _Sum = _Sum + Tablev_PT3fnArray[i] * Math.Pow(_Pi - 0.587, 0.5 * Tablev_PT3fIArray[i]) * Math.Pow(_Theta - 0.891, Tablev_PT3fJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0064;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3fnArray, Tablev_PT3fIArray, Tablev_PT3fJArray,
+                0.0064, 40, 730, 0.587, 0.891, 0.5, 1, 4);
         }
 
         /// <summary>
@@ -234,15 +210,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3g(double pressure, double temperature)
         {
-            // v* = 0.0027 m3/kg, p* = 25 MPa, T* = 660 K, a = 0.872, b = 0.971, c = 1, d = 1, e = 4
-            double _Pi = pressure / 25.0;
-            double _Theta = temperature / 660.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 38; i++)
-            {
-                _Sum = _Sum + Tablev_PT3gnArray[i] * Math.Pow(_Pi - 0.872, Tablev_PT3gIArray[i]) * Math.Pow(_Theta - 0.971, Tablev_PT3gJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0027;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3gnArray, Tablev_PT3gIArray, Tablev_PT3gJArray,
+                0.0027, 25, 660, 0.872, 0.971, 1, 1, 4);
         }
 
         /// <summary>
@@ -250,15 +219,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3h(double pressure, double temperature)
         {
-            // v* = 0.0032 m3/kg, p* = 25 MPa, T* = 660 K, a = 0.898, b = 0.983, c = 1, d = 1, e = 4
-            double _Pi = pressure / 25.0;
-            double _Theta = temperature / 660.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 29; i++)
-            {
-                _Sum = _Sum + Tablev_PT3hnArray[i] * Math.Pow(_Pi - 0.898, Tablev_PT3hIArray[i]) * Math.Pow(_Theta - 0.983, Tablev_PT3hJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0032;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3hnArray, Tablev_PT3hIArray, Tablev_PT3hJArray,
+                0.0032, 25, 660, 0.898, 0.983, 1, 1, 4);
         }
 
         /// <summary>
@@ -266,15 +228,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3i(double pressure, double temperature)
         {
-            // v* = 0.0041 m3/kg, p* = 25 MPa, T* = 660 K, a = 0.91, b = 0.984, c = 0.5, d = 1, e = 4
-            double _Pi = pressure / 25.0;
-            double _Theta = temperature / 660.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 42; i++)
-            {
-                _Sum = _Sum + Tablev_PT3inArray[i] * Math.Pow(_Pi - 0.91, 0.5 * Tablev_PT3iIArray[i]) * Math.Pow(_Theta - 0.984, Tablev_PT3iJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0041;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3inArray, Tablev_PT3iIArray, Tablev_PT3iJArray,
+                0.0041, 25, 660, 0.91, 0.984, 0.5, 1, 4);
         }
 
         /// <summary>
@@ -282,15 +237,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3j(double pressure, double temperature)
         {
-            // v* = 0.0054 m3/kg, p* = 25 MPa, T* = 670 K, a = 0.875, b = 0.964, c = 0.5, d = 1, e = 4
-            double _Pi = pressure / 25.0;
-            double _Theta = temperature / 670.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 29; i++)
-            {
-                _Sum = _Sum + Tablev_PT3jnArray[i] * Math.Pow(_Pi - 0.875, 0.5 * Tablev_PT3jIArray[i]) * Math.Pow(_Theta - 0.964, Tablev_PT3jJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0054;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3jnArray, Tablev_PT3jIArray, Tablev_PT3jJArray,
+                0.0054, 25, 670, 0.875, 0.964, 0.5, 1, 4);
         }
 
         /// <summary>
@@ -298,15 +246,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3k(double pressure, double temperature)
         {
-            // v* = 0.0077 m3/kg, p* = 25 MPa, T* = 680 K, a = 0.802, b = 0.935, c = 1, d = 1, e = 1
-            double _Pi = pressure / 25.0;
-            double _Theta = temperature / 680.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 34; i++)
-            {
-                _Sum = _Sum + Tablev_PT3knArray[i] * Math.Pow(_Pi - 0.802, Tablev_PT3kIArray[i]) * Math.Pow(_Theta - 0.935, Tablev_PT3kJArray[i]);
-            }
-            return _Sum * 0.0077;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3knArray, Tablev_PT3kIArray, Tablev_PT3kJArray,
+                0.0077, 25, 680, 0.802, 0.935, 1, 1, 1);
         }
 
         /// <summary>
@@ -314,15 +255,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3l(double pressure, double temperature)
         {
-            // v* = 0.0026 m3/kg, p* = 24 MPa, T* = 650 K, a = 0.908, b = 0.989, c = 1, d = 1, e = 4
-            double _Pi = pressure / 24.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 43; i++)
-            {
-                _Sum = _Sum + Tablev_PT3lnArray[i] * Math.Pow(_Pi - 0.908, Tablev_PT3lIArray[i]) * Math.Pow(_Theta - 0.989, Tablev_PT3lJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0026;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3lnArray, Tablev_PT3lIArray, Tablev_PT3lJArray,
+                0.0026, 24, 650, 0.908, 0.989, 1, 1, 4);
         }
 
         /// <summary>
@@ -330,15 +264,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3m(double pressure, double temperature)
         {
-            // v* = 0.0028 m3/kg, p* = 23 MPa, T* = 650 K, a = 1.0, b = 0.997, c = 1, d = 0.25, e = 1
-            double _Pi = pressure / 23.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 40; i++)
-            {
-                _Sum = _Sum + Tablev_PT3mnArray[i] * Math.Pow(_Pi - 1.0, Tablev_PT3mIArray[i]) * Math.Pow(_Theta - 0.997, 0.25 * Tablev_PT3mJArray[i]);
-            }
-            return _Sum * 0.0028;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3mnArray, Tablev_PT3mIArray, Tablev_PT3mJArray,
+                0.0028, 23, 650, 1.0, 0.997, 1, 0.25, 1);
         }
 
         /// <summary>
@@ -362,15 +289,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3o(double pressure, double temperature)
         {
-            // v* = 0.0034 m3/kg, p* = 23 MPa, T* = 650 K, a = 0.974, b = 0.996, c = 0.5, d = 1, e = 1
-            double _Pi = pressure / 23.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 24; i++)
-            {
-                _Sum = _Sum + Tablev_PT3onArray[i] * Math.Pow(_Pi - 0.974, 0.5 * Tablev_PT3oIArray[i]) * Math.Pow(_Theta - 0.996, Tablev_PT3oJArray[i]);
-            }
-            return _Sum * 0.0034;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3onArray, Tablev_PT3oIArray, Tablev_PT3oJArray,
+                0.0034, 23, 650, 0.974, 0.996, 0.5, 1, 1);
         }
 
         /// <summary>
@@ -378,15 +298,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3p(double pressure, double temperature)
         {
-            // v* = 0.0041 m3/kg, p* = 23 MPa, T* = 650 K, a = 0.972, b = 0.997, c = 0.5, d = 1, e = 1
-            double _Pi = pressure / 23.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 27; i++)
-            {
-                _Sum = _Sum + Tablev_PT3pnArray[i] * Math.Pow(_Pi - 0.972, 0.5 * Tablev_PT3pIArray[i]) * Math.Pow(_Theta - 0.997, Tablev_PT3pJArray[i]);
-            }
-            return _Sum * 0.0041;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3pnArray, Tablev_PT3pIArray, Tablev_PT3pJArray,
+                0.0041, 23, 650, 0.972, 0.997, 0.5, 1, 1);
         }
 
         /// <summary>
@@ -394,15 +307,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3q(double pressure, double temperature)
         {
-            // v* = 0.0022 m3/kg, p* = 23 MPa, T* = 650 K, a = 0.848, b = 0.983, c = 1, d = 1, e = 4
-            double _Pi = pressure / 23.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 24; i++)
-            {
-                _Sum = _Sum + Tablev_PT3qnArray[i] * Math.Pow(_Pi - 0.848, Tablev_PT3qIArray[i]) * Math.Pow(_Theta - 0.983, Tablev_PT3qJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0022;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3qnArray, Tablev_PT3qIArray, Tablev_PT3qJArray,
+                0.0022, 23, 650, 0.848, 0.983, 1, 1, 4);
         }
 
         /// <summary>
@@ -410,15 +316,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3r(double pressure, double temperature)
         {
-            // v* = 0.0054 m3/kg, p* = 23 MPa, T* = 650 K, a = 0.874, b = 0.982, c = 1, d = 1, e = 1
-            double _Pi = pressure / 23.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 27; i++)
-            {
-                _Sum = _Sum + Tablev_PT3rnArray[i] * Math.Pow(_Pi - 0.874, Tablev_PT3rIArray[i]) * Math.Pow(_Theta - 0.982, Tablev_PT3rJArray[i]);
-            }
-            return _Sum * 0.0054;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3rnArray, Tablev_PT3rIArray, Tablev_PT3rJArray,
+                0.0054, 23, 650, 0.874, 0.982, 1, 1, 1);
         }
 
         /// <summary>
@@ -426,15 +325,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3s(double pressure, double temperature)
         {
-            // v* = 0.0022 m3/kg, p* = 21 MPa, T* = 640 K, a = 0.886, b = 0.99, c = 1, d = 1, e = 4
-            double _Pi = pressure / 21.0;
-            double _Theta = temperature / 640.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 29; i++)
-            {
-                _Sum = _Sum + Tablev_PT3snArray[i] * Math.Pow(_Pi - 0.886, Tablev_PT3sIArray[i]) * Math.Pow(_Theta - 0.99, Tablev_PT3sJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0022;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3snArray, Tablev_PT3sIArray, Tablev_PT3sJArray,
+                0.0022, 21, 640, 0.886, 0.99, 1, 1, 4);
         }
 
         /// <summary>
@@ -442,15 +334,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3t(double pressure, double temperature)
         {
-            // v* = 0.0088 m3/kg, p* = 20 MPa, T* = 650 K, a = 0.803, b = 1.02, c = 1, d = 1, e = 1
-            double _Pi = pressure / 20.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 33; i++)
-            {
-                _Sum = _Sum + Tablev_PT3tnArray[i] * Math.Pow(_Pi - 0.803, Tablev_PT3tIArray[i]) * Math.Pow(_Theta - 1.02, Tablev_PT3tJArray[i]);
-            }
-            return _Sum * 0.0088;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3tnArray, Tablev_PT3tIArray, Tablev_PT3tJArray,
+                0.0088, 20, 650, 0.803, 1.02, 1, 1, 1);
         }
 
         /// <summary>
@@ -458,15 +343,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3u(double pressure, double temperature)
         {
-            // v* = 0.0026 m3/kg, p* = 23 MPa, T* = 650 K, a = 0.902, b = 0.988, c = 1, d = 1, e = 1
-            double _Pi = pressure / 23.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 38; i++)
-            {
-                _Sum = _Sum + Tablev_PT3unArray[i] * Math.Pow(_Pi - 0.902, Tablev_PT3uIArray[i]) * Math.Pow(_Theta - 0.988, Tablev_PT3uJArray[i]);
-            }
-            return _Sum * 0.0026;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3unArray, Tablev_PT3uIArray, Tablev_PT3uJArray,
+                0.0026, 23, 650, 0.902, 0.988, 1, 1, 1);
         }
 
         /// <summary>
@@ -474,15 +352,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3v(double pressure, double temperature)
         {
-            // v* = 0.0031 m3/kg, p* = 23 MPa, T* = 650 K, a = 0.96, b = 0.995, c = 1, d = 1, e = 1
-            double _Pi = pressure / 23.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 39; i++)
-            {
-                _Sum = _Sum + Tablev_PT3vnArray[i] * Math.Pow(_Pi - 0.96, Tablev_PT3vIArray[i]) * Math.Pow(_Theta - 0.995, Tablev_PT3vJArray[i]);
-            }
-            return _Sum * 0.0031;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3vnArray, Tablev_PT3vIArray, Tablev_PT3vJArray,
+                0.0031, 23, 650, 0.96, 0.995, 1, 1, 1);
         }
 
         /// <summary>
@@ -490,15 +361,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3w(double pressure, double temperature)
         {
-            // v* = 0.0039 m3/kg, p* = 23 MPa, T* = 650 K, a = 0.959, b = 0.995, c = 1, d = 1, e = 4
-            double _Pi = pressure / 23.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 35; i++)
-            {
-                _Sum = _Sum + Tablev_PT3wnArray[i] * Math.Pow(_Pi - 0.959, Tablev_PT3wIArray[i]) * Math.Pow(_Theta - 0.995, Tablev_PT3wJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0039;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3wnArray, Tablev_PT3wIArray, Tablev_PT3wJArray,
+                0.0039, 23, 650, 0.959, 0.995, 1, 1, 4);
         }
 
         /// <summary>
@@ -506,15 +370,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3x(double pressure, double temperature)
         {
-            // v* = 0.0049 m3/kg, p* = 23 MPa, T* = 650 K, a = 0.91, b = 0.988, c = 1, d = 1, e = 1
-            double _Pi = pressure / 23.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 36; i++)
-            {
-                _Sum = _Sum + Tablev_PT3xnArray[i] * Math.Pow(_Pi - 0.91, Tablev_PT3xIArray[i]) * Math.Pow(_Theta - 0.988, Tablev_PT3xJArray[i]);
-            }
-            return _Sum * 0.0049;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3xnArray, Tablev_PT3xIArray, Tablev_PT3xJArray,
+                0.0049, 23, 650, 0.91, 0.988, 1, 1, 1);
         }
 
         /// <summary>
@@ -522,15 +379,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3y(double pressure, double temperature)
         {
-            // v* = 0.0031 m3/kg, p* = 22 MPa, T* = 650 K, a = 0.996, b = 0.994, c = 1, d = 1, e = 4
-            double _Pi = pressure / 22.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 20; i++)
-            {
-                _Sum = _Sum + Tablev_PT3ynArray[i] * Math.Pow(_Pi - 0.996, Tablev_PT3yIArray[i]) * Math.Pow(_Theta - 0.994, Tablev_PT3yJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0031;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3ynArray, Tablev_PT3yIArray, Tablev_PT3yJArray,
+                0.0031, 22, 650, 0.996, 0.994, 1, 1, 4);
         }
 
         /// <summary>
@@ -538,15 +388,8 @@ namespace SteamLib
         /// </summary>
         public double SubRegion3z(double pressure, double temperature)
         {
-            // v* = 0.0038 m3/kg, p* = 22 MPa, T* = 650 K, a = 0.993, b = 0.994, c = 1, d = 1, e = 4
-            double _Pi = pressure / 22.0;
-            double _Theta = temperature / 650.0;
-            double _Sum = 0.0;
-            for (int i = 0; i < 23; i++)
-            {
-                _Sum = _Sum + Tablev_PT3znArray[i] * Math.Pow(_Pi - 0.993, Tablev_PT3zIArray[i]) * Math.Pow(_Theta - 0.994, Tablev_PT3zJArray[i]);
-            }
-            return Math.Pow(_Sum, 4) * 0.0038;
+            return SubRegion3Volume(pressure, temperature, Tablev_PT3znArray, Tablev_PT3zIArray, Tablev_PT3zJArray,
+                0.0038, 22, 650, 0.993, 0.994, 1, 1, 4);
         }
         #endregion
 
