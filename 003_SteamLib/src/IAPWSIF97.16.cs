@@ -262,12 +262,13 @@ namespace SteamLib
                     if (pressure < this.Pc)
                     {
                         tsat = SaturationTemperature(pressure);
-                        if ((density < Region3SaturationLiqCalcSatP(pressure)) && (density > Region3SaturationVapCalcSatP(pressure)))
+                        double rhoLiquid = Region3SaturationLiqCalcSatP(pressure);
+                        if ((density < rhoLiquid) && (density > Region3SaturationVapCalcSatP(pressure)))
                         {
                             region = 4;
                             T = tsat;
                         }
-                        else if (density >= Region3SaturationLiqCalcSatP(pressure))
+                        else if (density >= rhoLiquid)
                         {
                             tHigh = tsat;
                         }
