@@ -266,6 +266,21 @@ namespace SteamLib
         }
         #endregion
 
+        #region 表面张力 (IAPWS R1-76)
+        // Surface tension of water in mN/m, IAPWS R1-76: sigma = B*tau^mu*(1 + b*tau), tau = 1 - T/Tc,
+        // B = 235.8 mN/m, b = -0.625, mu = 1.256. Returns -1 above Tc.
+        public double SurfaceTensionCalc(double temperature)
+        {
+            if (temperature > Tc)
+            {
+                return -1;
+            }
+
+            double _Tau = 1 - temperature / Tc;
+            return 235.8 * Math.Pow(_Tau, 1.256) * (1 - 0.625 * _Tau);
+        }
+        #endregion
+
         #region 折射率 (IAPWS R9-97)
         // R9-97: a0..a7 of the Lorentz-Lorenz fit.
         private double[] RefractiveaArray =

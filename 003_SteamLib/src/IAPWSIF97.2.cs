@@ -315,13 +315,12 @@ namespace SteamLib
         {
             Cp = 0.0;
             JouleThomCoeff = 0.0;
-            // Works through the shared fields Tow, GammaTowTow, Cp and v. It also reads the alphav
-            // field, which this method never sets, so the caller must compute alphav for the same
-            // point first.
+            // Works through the shared fields Tow, GammaTowTow, Cp, v and alphav.
             Tow = Eqn7T_ / temperature;
             GammaTowTow = fnRegion1GammaTowTow(pressure, temperature);
             Cp = (Tow * Tow) * GammaTowTow * R * -1;
             v = vRegion1Calc(pressure, temperature); // Convert to kJ/Mpa
+            alphav = alphavRegion1Calc(pressure, temperature);
             JouleThomCoeff = (v * (1 - temperature * alphav)) * -1 * 1000 / Cp; //'per celsius
             return JouleThomCoeff;
         }
@@ -372,8 +371,8 @@ namespace SteamLib
         {
             Eta = DynamicViscosityCalc(density, temperature);
             Lamda = ThermalConductivityCalc(density, pressure, temperature);
-            // Cp comes from the shared field, not from this point, so callers must set Cp
-            // beforehand. The 0.001 balances Cp in kJ with viscosity in Pa s.
+            Cp = CpRegion1Calc(pressure, temperature);
+            // The 0.001 balances Cp in kJ with viscosity in Pa s.
             Pr = Eta * Cp * Math.Pow(Lamda, -1) * 0.001;
             return Pr;
         }
@@ -447,8 +446,8 @@ namespace SteamLib
         public double FugacityRegion1Calc(double pressure, double temperature)
         {
             GibbsFree = GibbsFreeRegion1Calc(pressure, temperature);
-            // Uses the full Gibbs energy, not the residual part, unlike FugacityRegion2Calc.
-            Fugacity = pressure * Math.Exp(GibbsFree / (R * temperature));
+            // Referred to the ideal gas of region 2 (GibbsIdealRegion2Calc is dimensionless).
+            Fugacity = pressure * Math.Exp(GibbsFree / (R * temperature) - GibbsIdealRegion2Calc(pressure, temperature));
             return Fugacity;
         }
         #endregion
@@ -987,7 +986,7 @@ namespace SteamLib
             Fugacity = 0;
             GibbsFree = GibbsFreeRegion2Calc(pressure, temperature);
             GibbsIdeal = GibbsIdealRegion2Calc(pressure, temperature);
-            Fugacity = pressure * Math.Exp((GibbsFree - GibbsIdeal) / (R * temperature));
+            Fugacity = pressure * Math.Exp((GibbsFree - GibbsIdeal * R * temperature) / (R * temperature));
             return Fugacity;
         }
 

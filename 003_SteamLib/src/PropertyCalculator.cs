@@ -1568,12 +1568,16 @@ namespace SteamLib
             switch (region)
             {
                 case 1:
+                    value = NewIAPWS97.SurfaceTensionCalc(temperature);
                     break;
                 case 2:
+                    value = NewIAPWS97.SurfaceTensionCalc(temperature);
                     break;
                 case 3:
+                    value = NewIAPWS97.SurfaceTensionCalc(temperature);
                     break;
                 case 5:
+                    value = NewIAPWS97.SurfaceTensionCalc(temperature);
                     break;
             }
             return value;

@@ -44,6 +44,7 @@ namespace SteamLibExample
                 Console.WriteLine("P {0} MPa, T {1} K", calculator.P, calculator.T);
                 Console.WriteLine("liquid: rho {0} kg/m3, h {1} kJ/kg, s {2} kJ/(kg K)", calculator.Rho1, calculator.h1, calculator.s1);
                 Console.WriteLine("vapour: rho {0} kg/m3, h {1} kJ/kg, s {2} kJ/(kg K)", calculator.Rho2, calculator.h2, calculator.s2);
+                Console.WriteLine("surface tension {0} mN/m", calculator.Sigma1);
             }
             return 0;
         }

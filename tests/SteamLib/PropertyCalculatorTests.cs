@@ -50,6 +50,30 @@ namespace SteamXL.Tests
             AssertRel(expected, new PropertyCalculator().PropertyCalc(p, T, region, id, 0, 0, 0.5893), 1e-8);
         }
 
+        // Properties worked out from IF97 at the point itself, each on a new calculator: region 1
+        // jtc and pr, and the fugacity p exp((g - g0)/(R T)) with g0 = R T gamma0 of region 2.
+        [Theory]
+        [InlineData(3, 300, 1, "jtc", -0.2201686)]
+        [InlineData(3, 300, 1, "pr", 5.828076)]
+        [InlineData(3, 300, 1, "f*", 0.003608216)]
+        [InlineData(0.1, 500, 2, "f*", 0.0995919)]
+        public void PropertyCalcNeedsNoEarlierCall(double p, double T, int region, string id, double expected)
+        {
+            AssertRel(expected, new PropertyCalculator().PropertyCalc(p, T, region, id, 0, 0, 0.5893), 1e-6);
+        }
+
+        // IAPWS R1-76 check values of the surface tension, mN/m.
+        [Theory]
+        [InlineData(0.1, 300, 1, 71.686)]
+        [InlineData(0.1, 373.15, 2, 58.912)]
+        [InlineData(3, 500, 1, 31.472)]
+        [InlineData(20, 600, 1, 8.3756)]
+        [InlineData(25, 640, 3, 0.80882)]
+        public void SurfaceTensionMatchesR1CheckValues(double p, double T, int region, double expected)
+        {
+            AssertRel(expected, new PropertyCalculator().PropertyCalc(p, T, region, "sigma", 0, 0, 0.5893), 1e-4);
+        }
+
         // Table 33 state rho = 500 kg/m3, T = 650 K at its pressure: method 1 iterates the density
         // from the backward value to IF97's; method 0 keeps the backward value (SR5-05 accuracy).
         [Theory]
@@ -97,6 +121,8 @@ namespace SteamXL.Tests
 
             Assert.Equal(-1, calculator.PropertyCalc(30, 2000, 5, "lamda", 0, 0, 0.5893));
             Assert.Equal(-1, calculator.PropertyCalc(30, 2000, 5, "epsilon", 0, 0, 0.5893));
+            Assert.Equal(-1, calculator.PropertyCalc(30, 2000, 5, "sigma", 0, 0, 0.5893));
+            Assert.Equal(-1, calculator.PropertyCalc(10, 700, 2, "sigma", 0, 0, 0.5893));
             Assert.NotEqual(-1, calculator.PropertyCalc(30, 1000, 2, "lamda", 0, 0, 0.5893));
         }
 
