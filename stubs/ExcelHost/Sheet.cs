@@ -158,7 +158,7 @@ namespace ExcelHost
 
         /// <summary>
         /// Calls the add-in method of that name, with the arguments converted to its parameter
-        /// types as Excel does for an automation add-in. Left-out arguments take their defaults.
+        /// types as Excel does for an automation add-in. Left-out and empty arguments take their defaults.
         /// </summary>
         object Call(string name, List<object> args)
         {
@@ -178,7 +178,7 @@ namespace ExcelHost
                 for (int i = 0; i < parameters.Length; i++)
                 {
                     Type type = parameters[i].ParameterType;
-                    if (i < args.Count)
+                    if (i < args.Count && args[i] != Missing.Value)
                     {
                         object converted;
                         if (!TryConvert(args[i], type, out converted))
@@ -331,7 +331,8 @@ namespace ExcelHost
                     {
                         while (true)
                         {
-                            args.Add(Expression());
+                            SkipSpaces();
+                            args.Add(pos < text.Length && (text[pos] == ',' || text[pos] == ')') ? Missing.Value : Expression());
                             SkipSpaces();
                             if (pos < text.Length && text[pos] == ',')
                                 pos++;
