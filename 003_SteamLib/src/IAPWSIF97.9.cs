@@ -25,7 +25,6 @@ namespace SteamLib
              double psat273;
              double pspecial;
              double vmaxp3;
-             double v3spec;
              double vmaxp4;
              double spmaxstp;
              double spmaxcrp;
@@ -50,10 +49,8 @@ namespace SteamLib
              // boundary pressure P23Eqn(T).
              vMaxp2sub2 = 1 / vRegion2Calc(P23Eqn(temperature),temperature);
              vMaxsatp = 1 / vRegion2Calc(SaturationPressure(temperature),temperature);
-             // Density of saturated vapour and liquid at 623.15. These values mark the corner
-             // where regions 1, 2, 3 and 4 meet.
+             // Density of saturated vapour at 623.15, the corner where regions 1, 2, 3 and 4 meet.
              vMaxcr = 1 / vRegion2Calc(SaturationPressure(623.15),623.15);
-             v3spec = 1 / vRegion1Calc(SaturationPressure(623.15),623.15);
              vMinp5 = 1 / vRegion5Calc(psat273,temperature);
              vMaxp5 = 1 / vRegion5Calc(50,temperature);
              // Outside 273.15..2273.15 no branch runs, and the result holds region 0 plus whatever
@@ -94,9 +91,9 @@ namespace SteamLib
                  }
                  if ((temperature > 647.096) && (temperature < 863.15))
                  {
-                     // Region 3 above the critical temperature lies between the saturated vapour
-                     // density at 623.15 and the saturated liquid density at 623.15.
-                     if ((density > vMaxcr) && (density < v3spec))
+                     // Region 3 above the critical temperature lies above the saturated vapour
+                     // density at 623.15; the B23 and 100 bounds follow.
+                     if (density > vMaxcr)
                      {
                          // The upper density bound of region 3 is found at 100 by refining the
                          // backward-equation density with Region3DensityCalc.
@@ -113,7 +110,8 @@ namespace SteamLib
                  // (checked here) from the liquid side (checked below).
                  if ((temperature > 623.15) && (temperature <= 647.096))
                  {
-                     if ((density > vMaxcr) && (density <= 322))
+                     vmaxp3 = Region3DensityCalc(100, temperature, 1 / vRegion3BackwardCalc(100, temperature));
+                     if ((density > vMaxp2sub2) && (density <= 322))
                      {
                          spmaxstp = Region3DensityCalc(psat, temperature, Region3SaturationVapCalcSatT(temperature));
                          // On the vapour side, a density at or below the saturated vapour density
@@ -133,7 +131,7 @@ namespace SteamLib
                      // On the liquid side, a density at or above the saturated liquid density is
                      // region 3 and anything lighter is two-phase. A density of exactly 322 is
                      // handled only by the vapour-side test above.
-                     if ((density < v3spec) && (density > 322))
+                     if ((density <= vmaxp3) && (density > 322))
                      {
                          spmaxcrp = Region3DensityCalc(psat, temperature, Region3SaturationLiqCalcSatT(temperature));
                          if (density >= spmaxcrp)
@@ -290,8 +288,6 @@ namespace SteamLib
              double hmax623;
              double hvmaxp3;
              double htmax623;
-             double hspmaxstp;
-             double hspmaxcrp;
              double hspbound;
              double htbound;
              double hspmaxcrt;
@@ -301,7 +297,6 @@ namespace SteamLib
 
              psat273 = SaturationPressure(273.15);
 
-             double psat623 = SaturationPressure(623.15);
              hMinp1 = EnthalpyRegion1Calc(100, temperature);
              hMaxp1 = EnthalpyRegion1Calc(SaturationPressure(temperature), temperature);
              hMinp2 = EnthalpyRegion2Calc(100, temperature);
@@ -312,8 +307,6 @@ namespace SteamLib
              hMaxp2low = EnthalpyRegion2Calc(psat273, temperature);
              hMaxsatp = EnthalpyRegion2Calc(SaturationPressure(temperature), temperature);
              hmax623 = EnthalpyRegion2Calc(psat273, temperature);
-             hspmaxstp = EnthalpyRegion1Calc(psat623, 623.15);
-             hspmaxcrp = EnthalpyRegion2Calc(psat623, 623.15);
              // hspbound is the enthalpy at the critical density 322 and critical temperature
              // 647.096. It splits the liquid-like and vapour-like sides of region 3 near the dome.
              hspbound = EnthalpyRegion3Calc(322, 647.096);
@@ -360,9 +353,9 @@ namespace SteamLib
                  }
                  if ((temperature > 623.15) && (temperature < 863.15))
                  {
+                     hvmaxp3 = EnthalpyRegion3Calc(Region3DensityCalc(100, temperature, 1/vRegion3BackwardCalc(100,temperature)), temperature);
                      if ((temperature > 647.096) && (temperature < 863.15))
                      {
-                         hvmaxp3 = EnthalpyRegion3Calc(Region3DensityCalc(100, temperature, 1/vRegion3BackwardCalc(100,temperature)), temperature);
                          if ((enthalpy >= hvmaxp3) && (enthalpy <= hMaxp2sub2))
                          {
                              P = Region3NewtonPTh(temperature, enthalpy);
@@ -374,7 +367,7 @@ namespace SteamLib
                          // Liquid-like side: region 3 holds only up to the saturated liquid
                          // enthalpy at this temperature. Higher values fall into the dome and
                          // leave region at 0.
-                         if ((enthalpy >= hspmaxstp) && (enthalpy <= hspbound))
+                         if ((enthalpy >= hvmaxp3) && (enthalpy <= hspbound))
                          {
                              if (enthalpy <= hspmaxcrt)
                              {
@@ -384,7 +377,7 @@ namespace SteamLib
                          }
                          // Vapour-like side: region 3 holds only above the saturated vapour
                          // enthalpy at this temperature.
-                         if ((enthalpy > hspbound) && (enthalpy <= hspmaxcrp))
+                         if ((enthalpy > hspbound) && (enthalpy <= hMaxp2sub2))
                          {
                              if (enthalpy > hspmaxstt)
                              {
@@ -547,7 +540,7 @@ namespace SteamLib
          /// </summary>
          public object[] BoundaryCheckPTs(double temperature, double entropy)
          {
-             double sMinp1, sMaxp1, sMinp2, sMaxp2t1, sMaxp2a1, sMaxp2sub2, sMaxsatp, sMaxcr, psat, smaxcrp, sspstt, sspstp, sMinp5, sMaxp5, sMaxp2;
+             double sMinp1, sMaxp1, sMinp2, sMaxp2t1, sMaxp2a1, sMaxp2sub2, sMaxsatp, psat, smaxcrp, sspstt, sspstp, sMinp5, sMaxp5, sMaxp2;
              double psat273 = SaturationPressure(273.15);
              double psat623 = SaturationPressure(623.15);
              sMinp1 = sRegion1Calc(100,temperature);
@@ -557,7 +550,6 @@ namespace SteamLib
              sMaxp2a1 = sRegion2Calc(SaturationPressure(temperature),temperature);
              sMaxp2sub2 = sRegion2Calc(P23Eqn(temperature),temperature);
              smaxcrp = sRegion1Calc(psat623,623.15);
-             sMaxcr = sRegion2Calc(psat623,623.15);
              // The computed value is overwritten at once by the fixed value below, so only the
              // constant sets the split between liquid-like and vapour-like region 3.
              double spspecial = sRegion3Calc(322,647.096);
@@ -625,7 +617,7 @@ namespace SteamLib
                                  P = Region3NewtonPTs(temperature, entropy);
                              }
                          }
-                         if ((entropy > spspecial) && (entropy < sMaxcr))
+                         if ((entropy > spspecial) && (entropy < sMaxp2sub2))
                          {
                              double spspecial3 = sRegion3Calc(Region3SaturationVapCalcSatT(temperature), temperature);
                              if (entropy >= spspecial3)
@@ -690,7 +682,8 @@ namespace SteamLib
 
          public double Region2NewtonPTs(double temperature, double entropy)
          {
-             double P = 100; double estimate = 0;
+             // Starts at 100, or below 863.15 at the B23 pressure, the top of region 2 from 623.15.
+             double P = temperature < 863.15 ? P23Eqn(temperature) : 100; double estimate = 0;
              double fx = 0; double dfx = 0;
              double itow = 540 / temperature;
              for (int i = 0; i < 100000; i++)
@@ -728,9 +721,9 @@ namespace SteamLib
 
          public double Region3NewtonPTs(double temperature, double entropy)
          {
-             // Starts from 440 in density, close to the critical density. Entropy Newton in region
-             // 3 uses s/R = tau·phi_tau − phi.
-             double rho = 440/Rhoc; double density = 0;
+             // Starts from the density of the region 2/3 boundary at this temperature, the low
+             // density edge of region 3. Entropy Newton in region 3 uses s/R = tau·phi_tau − phi.
+             double rho = 1 / vRegion2Calc(P23Eqn(temperature), temperature) / Rhoc; double density = 0;
              double fx = 0; double dfx = 0;
              Tow = Tc / temperature;
              for (int i = 0; i < 80000; i++)

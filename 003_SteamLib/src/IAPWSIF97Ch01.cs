@@ -90,13 +90,10 @@ namespace SteamLib
                 //If between region 1 and region 3 where Tsat < 623.15
                 if (pressure < 22.064 && pressure > NewPsat623)
                 {
-                    //Values for Psat = 16.6
-                    double R1Psat16 = uRegion1Calc(NewPsat623, 623.15);
-                    double R2Psat16 = uRegion2Calc(NewPsat623, 623.15);
                     //Add in the value at the limit of line, it depends can use either sat > or <
                     double RUniPsat16 = uRegion3Calc(Region3SaturationLiqCalcSatP(pressure), SaturationTemperature(pressure));
                     double RUniPsat16Vap = uRegion3Calc(Region3SaturationVapCalcSatP(pressure), SaturationTemperature(pressure));
-                    if (intenergy >= R1Psat16 && intenergy <= RUniv)
+                    if (intenergy >= R1Psat623 && intenergy <= RUniv)
                     {
                         // On the liquid-like side a state counts as region 3 only at or below the
                         // saturated-liquid energy at this pressure. Above that energy the state
@@ -109,7 +106,7 @@ namespace SteamLib
                             T = (double)R3TPu[1];
                         }
                     }
-                    if (intenergy > RUniv && intenergy <= R2Psat16)
+                    if (intenergy > RUniv && intenergy <= R2Psat863)
                     {
                         // On the vapour-like side a state counts as region 3 only at or above the
                         // saturated-vapour energy.
@@ -195,8 +192,9 @@ namespace SteamLib
         public double Region2NewtonTPu(double pressure, double intenergy)
         {
             // 0.8665650324961888 is 540/623.15, so the search starts at the lower region 2
-            // temperature used by this check.
-            double Tguess = 0.8665650324961888;
+            // temperature used by this check; above the saturation pressure at 623.15 K region 2
+            // starts at the B23 temperature instead.
+            double Tguess = pressure >= SaturationPressure(623.15) ? 540 / T23Eqn(pressure) : 0.8665650324961888;
             double Tguessold = 0;
 
             //Calculate value of Pi
@@ -438,11 +436,8 @@ namespace SteamLib
             double R2PsatT = uRegion2Calc(SaturationPressure(temperature), temperature);
 
             // This is the region 3 energy at 100 MPa and this temperature, which is the lower
-            // energy edge of region 3 above 647.096 K.
+            // energy edge of region 3 above 623.15 K.
             double RUni = uRegion3Calc(Region3DensityCalc(100, temperature, 1 / vRegion3BackwardCalc(100, temperature)), temperature);     
-            double R1Psat623 = uRegion1Calc(NewPsat623, 623.15);
-            //Values for Psat = 16.6
-            double R2Psat16 = uRegion2Calc(NewPsat623, 623.15);
 
             //Value for 50 MPa and region 5 boundary
             double R5V50 = 0;
@@ -508,7 +503,7 @@ namespace SteamLib
                 //If between region 1 and region 3 where Tsat < 623.15
                 if (temperature < 647.096 && temperature > 623.15)
                 {
-                    if (intenergy >= R1Psat623 && intenergy <= R2Psat16)
+                    if (intenergy >= RUni && intenergy <= R2Psat863)
                     {
                         //Add in the value at the limit of line, it depends can use either sat > or <
                         double RUniPsat16 = uRegion3Calc(Region3SaturationLiqCalcSatT(temperature), temperature);
@@ -602,9 +597,9 @@ namespace SteamLib
         //Solve for P given temperature and intenergy in region 2 using newtons method
         public double Region2NewtonPTu(double temperature, double intenergy)
         {
-            // The search starts at 100 MPa. Region 2 uses pi = p directly, so no scaling is
-            // applied.
-            double Pguess = 100;
+            // The search starts at the top of region 2: 100 MPa, or the B23 pressure below
+            // 863.15 K. Region 2 uses pi = p directly, so no scaling is applied.
+            double Pguess = temperature < 863.15 ? P23Eqn(temperature) : 100;
             double Pguessold = 0;
 
             //Calculate value of tau
@@ -649,9 +644,10 @@ namespace SteamLib
         //Solve for P given temperature and intenergy in region 3 using newtons method
         public double Region3NewtonPTu(double temperature, double intenergy)
         {
-            // Newton's method runs on delta = rho/Rhoc, starting from 700 kg/m3. Only the energy
-            // equation is needed because temperature is fixed.
-            double vguess = 700 / Rhoc;
+            // Newton's method runs on delta = rho/Rhoc, starting from the density of the region
+            // 2/3 boundary at this temperature. Only the energy equation is needed because
+            // temperature is fixed.
+            double vguess = 1 / vRegion2Calc(P23Eqn(temperature), temperature) / Rhoc;
             double vguessold = 0;
 
             //Calculate value of tau

@@ -86,6 +86,31 @@ namespace SteamXL.Tests
             }
         }
 
+        // Region 2 below 863.15 K, where the B23 pressure ends region 2, and region 3 between
+        // 623.15 K and 700 K, vapour-like and up to 100 MPa; (p,u) gives back T.
+        [Theory]
+        [InlineData(6, 750, 6.519896744279478, 2, 10)]
+        [InlineData(6, 800, 7.057284739524006, 2, 5)]
+        [InlineData(7, 800, 3140.2745352379416, 2, 5)]
+        [InlineData(6, 640, 5.195036589150274, 3, 19)]
+        [InlineData(7, 645, 2413.414443197029, 3, 20)]
+        [InlineData(7, 640, 1593.3866202005884, 3, 50)]
+        [InlineData(5, 640, 1669.2386477541775, 3, 50)]
+        [InlineData(5, 640, 2573.9939002898186, 3, 19)]
+        [InlineData(8, 640, 0.0015170405510717185, 3, 50)]
+        [InlineData(8, 700, 0.0015805510993640655, 3, 90)]
+        [InlineData(3, 19, 2426.3389989017937, 3, 640)]
+        public void InputPairFindsTheStateNearTheRegionBoundaries(int index, double property1, double property2, int region, double expected)
+        {
+            for (int method = 0; method <= 1; method++)
+            {
+                PropertyCalculator back = Run(property1, property2, index, method, 0);
+
+                Assert.Equal(region, back.region);
+                Assert.Equal(expected, index == 3 ? back.T : back.P, expected * 1e-6);
+            }
+        }
+
         [Theory]
         [InlineData(1, 200, 2000)]
         [InlineData(1, 1, 10000)]
