@@ -1568,15 +1568,10 @@ namespace SteamLib
             switch (region)
             {
                 case 1:
-                    value = NewIAPWS97.SurfaceTensionCalc(temperature);
-                    break;
                 case 2:
-                    value = NewIAPWS97.SurfaceTensionCalc(temperature);
-                    break;
                 case 3:
-                    value = NewIAPWS97.SurfaceTensionCalc(temperature);
-                    break;
                 case 5:
+                    // Surface tension depends on T alone, the same in every region.
                     value = NewIAPWS97.SurfaceTensionCalc(temperature);
                     break;
             }
