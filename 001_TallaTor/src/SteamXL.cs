@@ -122,12 +122,13 @@ namespace TallaTor
         [ComRegisterFunction]
         public static void RegisterFunction(Type type)
         {
-            Registry.ClassesRoot.CreateSubKey(GetSubKeyName(type, "Programmable"));
+            Registry.ClassesRoot.CreateSubKey(GetSubKeyName(type, "Programmable")).Close();
             // Opens InprocServer32 with write access and sets its default value to the full
             // mscoree.dll path in the system directory, so the class loads through the .NET
             // runtime shim.
             RegistryKey key = Registry.ClassesRoot.OpenSubKey(GetSubKeyName(type, "InprocServer32"), true);
             key.SetValue("", Environment.SystemDirectory + @"\mscoree.dll", RegistryValueKind.String);
+            key.Close();
         }
 
         /// <summary>

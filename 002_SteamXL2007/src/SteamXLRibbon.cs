@@ -80,11 +80,11 @@ namespace SteamXL2007
 
         private void BtnAbout_Click(object sender, RibbonControlEventArgs e)
         {
-            FrmAbout f = new FrmAbout();
-            // These are toggle buttons, so Checked is cleared after the dialog to make them act as
-            // plain buttons. Here only an OK result clears it.
-            if (f.ShowDialog() == DialogResult.OK)
+            using (FrmAbout f = new FrmAbout())
             {
+                // These are toggle buttons, so Checked is cleared after the dialog to make them act
+                // as plain buttons, however the dialog was closed.
+                f.ShowDialog();
                 BtnAbout.Checked = false;
             }
 
@@ -92,11 +92,13 @@ namespace SteamXL2007
 
         private void BtnReport_Click(object sender, RibbonControlEventArgs e)
         {
-            UI.ReportBug f = new UI.ReportBug();
-            if (f.ShowDialog() == DialogResult.Cancel)
+            using (UI.ReportBug f = new UI.ReportBug())
             {
+                if (f.ShowDialog() == DialogResult.Cancel)
+                {
 
-                BtnReport.Checked = false;
+                    BtnReport.Checked = false;
+                }
             }
 
 
@@ -104,10 +106,12 @@ namespace SteamXL2007
 
         private void BtnBuy_Click(object sender, RibbonControlEventArgs e)
         {
-            UI.FrmBuy f = new UI.FrmBuy();
-            if (f.ShowDialog() == DialogResult.Cancel)
+            using (UI.FrmBuy f = new UI.FrmBuy())
             {
-                BtnBuy.Checked = false;
+                if (f.ShowDialog() == DialogResult.Cancel)
+                {
+                    BtnBuy.Checked = false;
+                }
             }
         }
     }

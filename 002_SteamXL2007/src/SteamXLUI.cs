@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -51,14 +52,14 @@ namespace SteamXL2007
         {
             get
             {
-                // Column 3 is ColCell1. Value is null until something is written there, and
-                // calling ToString on null throws, so read this only after the cell has been
-                // filled.
-                return DataGridResult[3, CurrentRow].Value.ToString();
+                // The Cell column next to the selector clicked last: 3 (ColCell1) or 6 (ColCell2).
+                // Value is null until something is written there, and calling ToString on null
+                // throws, so read this only after the cell has been filled.
+                return DataGridResult[SelColumn + 1, CurrentRow].Value.ToString();
             }
             set
             {
-                DataGridResult[3, CurrentRow].Value = value;
+                DataGridResult[SelColumn + 1, CurrentRow].Value = value;
             }
 
         }
@@ -119,7 +120,8 @@ namespace SteamXL2007
                     {
                         // The presets at index 1 and 3 carry a trailing space, which double.Parse
                         // accepts because its default style allows white space around the number.
-                        lamdaOfLight = double.Parse(TBLightLamda.Text);
+                        // The decimal point is a dot, whatever the locale, as in the presets.
+                        lamdaOfLight = double.Parse(TBLightLamda.Text, CultureInfo.InvariantCulture);
                     }
 
                     // Cell values are read now from the active sheet and replace whatever
@@ -796,10 +798,10 @@ namespace SteamXL2007
             double Pmax = NewIAPWS97.SaturationPressure(623.15);
             if (CBInputFunction.SelectedIndex == 0)
             {
-                if (TBProperty1.Text != string.Empty && TBProperty2.Text != string.Empty)
+                // A lone sign or dot, the start of a number, is not yet checked.
+                double pressure, temperature;
+                if (double.TryParse(TBProperty1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out pressure) && double.TryParse(TBProperty2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out temperature))
                 {
-                    double pressure = double.Parse(TBProperty1.Text);
-                    double temperature = double.Parse(TBProperty2.Text);
                     bool region3 = IsPTinRegion3(pressure, temperature);
                     if (region3 == false)
                     {
@@ -817,13 +819,14 @@ namespace SteamXL2007
 
             if (CBInputFunction.SelectedIndex == 10)
             {
-                if (TBProperty1.Text != string.Empty)
+                double pressure;
+                if (double.TryParse(TBProperty1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out pressure))
                 {
-                    if (double.Parse(TBProperty1.Text) > Pmax && double.Parse(TBProperty1.Text) <= 22.064)
+                    if (pressure > Pmax && pressure <= 22.064)
                     {
                         GBMaxwell.Enabled = true;
                     }
-                    else if (double.Parse(TBProperty1.Text) <= Pmax && double.Parse(TBProperty1.Text) >= Pmin)
+                    else if (pressure <= Pmax && pressure >= Pmin)
                     {
                         GBMaxwell.Enabled = false;
                     }
@@ -832,16 +835,17 @@ namespace SteamXL2007
 
             if (CBInputFunction.SelectedIndex == 11)
             {
-                if (TBProperty1.Text != string.Empty)
+                double temperature;
+                if (double.TryParse(TBProperty1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out temperature))
                 {
                     // The temperature counterpart of the pressure check: the group is enabled
                     // above 623.15 K up to 647.096 K, the critical temperature, and disabled from
                     // 273.15 K to 623.15 K.
-                    if (double.Parse(TBProperty1.Text) > 623.15 && double.Parse(TBProperty1.Text) <= 647.096)
+                    if (temperature > 623.15 && temperature <= 647.096)
                     {
                         GBMaxwell.Enabled = true;
                     }
-                    else if (double.Parse(TBProperty1.Text) <= 623.15 && double.Parse(TBProperty1.Text) >= 273.15)
+                    else if (temperature <= 623.15 && temperature >= 273.15)
                     {
                         GBMaxwell.Enabled = false;
                     }
@@ -897,10 +901,10 @@ namespace SteamXL2007
         {
             if (CBInputFunction.SelectedIndex == 0)
             {
-                if (TBProperty1.Text != string.Empty && TBProperty2.Text != string.Empty)
+                // A lone sign or dot, the start of a number, is not yet checked.
+                double pressure, temperature;
+                if (double.TryParse(TBProperty1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out pressure) && double.TryParse(TBProperty2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out temperature))
                 {
-                    double pressure = double.Parse(TBProperty1.Text);
-                    double temperature = double.Parse(TBProperty2.Text);
                     bool region3 = IsPTinRegion3(pressure, temperature);
                     if (region3 == false)
                     {
@@ -992,10 +996,10 @@ namespace SteamXL2007
             SteamLib.PropertyCalculator.Index = CBInputFunction.SelectedIndex;
             // With From Cell checked, the cell address is passed instead of the number, so the
             // formula refers to the worksheet cell and follows later edits of it.
-            SteamLib.PropertyCalculator.property1 = Property1.ToString();
+            SteamLib.PropertyCalculator.property1 = Property1.ToString(CultureInfo.InvariantCulture);
             if (CbPty1Cell.Checked)
                 SteamLib.PropertyCalculator.property1 = TxtPty1Cell.Text;
-            SteamLib.PropertyCalculator.property2 = Property2.ToString();
+            SteamLib.PropertyCalculator.property2 = Property2.ToString(CultureInfo.InvariantCulture);
             if (CbPty2Cell.Checked)
                 SteamLib.PropertyCalculator.property2 = TxtPty2Cell.Text;
             SteamLib.PropertyCalculator.method = Method.ToString();
@@ -1140,7 +1144,7 @@ namespace SteamXL2007
                 for (int i = x; i <= size; i++)
                 {
                     string Formula = string.Empty;
-                    if (!(DataGridResult[3, i].Value == null || string.IsNullOrEmpty(DataGridResult[3, i].Value.ToString())))
+                    if (!(DataGridResult[6, i].Value == null || string.IsNullOrEmpty(DataGridResult[6, i].Value.ToString())))
                     {
                         switch (i)
                         {
@@ -1249,7 +1253,7 @@ namespace SteamXL2007
                         Formula = SteamLib.PropertyCalculator.GetFormula();
                         if (!string.IsNullOrEmpty(Formula))
                         {
-                            SetCellFormula(DataGridResult[3, i].Value.ToString(), Formula);
+                            SetCellFormula(DataGridResult[6, i].Value.ToString(), Formula);
                         }
                     }
                 }
@@ -1307,22 +1311,25 @@ namespace SteamXL2007
 
         /// <summary>
         /// This is the only place where a typed value reaches Property1. In cell mode, or when the
-        /// box is blank or only spaces, the earlier value is kept. Clicking Compute moves focus off
-        /// the box, so Leave runs before the Click handler.
+        /// box holds no number (blank, only spaces, a lone sign or dot), the earlier value is kept.
+        /// The decimal point is a dot, whatever the locale. Clicking Compute moves focus off the
+        /// box, so Leave runs before the Click handler.
         /// </summary>
         private void TBProperty1_Leave(object sender, EventArgs e)
         {
-            if (!((CbPty1Cell.Checked) || TBProperty1.Text.Trim().Length <= 0))
+            double value;
+            if (!((CbPty1Cell.Checked) || !double.TryParse(TBProperty1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value)))
             {
-                Property1 = double.Parse(TBProperty1.Text);
+                Property1 = value;
             }
         }
 
         private void TBProperty2_Leave(object sender, EventArgs e)
         {
-            if (!((CbPty2Cell.Checked) || TBProperty2.Text.Trim().Length <= 0))
+            double value;
+            if (!((CbPty2Cell.Checked) || !double.TryParse(TBProperty2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value)))
             {
-                Property2 = double.Parse(TBProperty2.Text);
+                Property2 = value;
             }
 
         }
@@ -1491,8 +1498,18 @@ namespace SteamXL2007
             {
                 if (TxtPty1Cell.Text != string.Empty && TxtPty2Cell.Text != string.Empty)
                 {
-                    double pressure = GetCellValue(TxtPty1Cell.Text);
-                    double temperature = GetCellValue(TxtPty2Cell.Text);
+                    double pressure, temperature;
+                    try
+                    {
+                        pressure = GetCellValue(TxtPty1Cell.Text);
+                        temperature = GetCellValue(TxtPty2Cell.Text);
+                    }
+                    catch (Exception)
+                    {
+                        // An address still being typed, or a cell without a number, is checked
+                        // on a later edit.
+                        return;
+                    }
 
                     bool region3 = IsPTinRegion3(pressure, temperature);
                     if (region3 == false)
@@ -1523,8 +1540,18 @@ namespace SteamXL2007
             {
                 if (TxtPty1Cell.Text != string.Empty && TxtPty2Cell.Text != string.Empty)
                 {
-                    double pressure = GetCellValue(TxtPty1Cell.Text);
-                    double temperature = GetCellValue(TxtPty2Cell.Text);
+                    double pressure, temperature;
+                    try
+                    {
+                        pressure = GetCellValue(TxtPty1Cell.Text);
+                        temperature = GetCellValue(TxtPty2Cell.Text);
+                    }
+                    catch (Exception)
+                    {
+                        // An address still being typed, or a cell without a number, is checked
+                        // on a later edit.
+                        return;
+                    }
 
                     bool region3 = IsPTinRegion3(pressure, temperature);
                     if (region3 == false)

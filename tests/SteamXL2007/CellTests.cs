@@ -75,6 +75,10 @@ namespace SteamXL.Tests
                 excel.PaneControl<CheckBox>("CbPty2Cell").Checked = true;
                 excel.Click("BtnProperty2Cell");
                 excel.ChooseCell("B1");
+                // An address typed by hand is read once it names a cell with a number.
+                excel.Type("TxtPty2Cell", "B");
+                excel.Type("TxtPty2Cell", "C1");
+                excel.Type("TxtPty2Cell", "B1");
                 excel.Click("BtnCompute");
                 excel.ClickResultCell(2, 3);
                 excel.ChooseCell("D3");
@@ -91,7 +95,8 @@ namespace SteamXL.Tests
                 excel.Click("BtnCompute");
                 excel.ClickResultCell(5, 5);
                 excel.ChooseCell("E5");
-                Assert.Equal("E5", grid[3, 5].Value);
+                Assert.Equal("E5", grid[6, 5].Value);
+                Assert.Equal("D5", grid[3, 5].Value);
                 Assert.Matches("^=STEAMP\\(1,[01],1,\"hliq\",0.5893\\)$", excel.Formula("E5"));
                 Assert.Equal("#DEMO", excel.Value("E5"));
             });

@@ -41,6 +41,19 @@ namespace SteamXL.Tests
         }
 
         [Fact]
+        public void AboutClosedFromItsTitleBarClearsTheRibbonToggle()
+        {
+            ui.Run(excel =>
+            {
+                ExcelHost.RibbonButton about = excel.RibbonButton("BtnAbout");
+                // Runs in the modal dialog's own message loop, as its title bar's close button.
+                excel.Window.BeginInvoke(new System.Action(() => Application.OpenForms.OfType<FrmAbout>().Single().Close()));
+                about.PerformClick();
+                Assert.False(about.Checked);
+            });
+        }
+
+        [Fact]
         public void ReportBugCloseGivesCancel()
         {
             ui.Run(excel => ShowAndPress(new ReportBug(), "Report a Bug", "BtnClose", DialogResult.Cancel));

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -174,6 +175,27 @@ namespace SteamXL.Tests
                 excel.Click("BtnCompute");
                 Assert.NotEqual(n5893, excel.Result(33));
                 Assert.True(Number(excel.Result(33)) > Number(n5893));
+                // Under a locale with a decimal comma, the dot of a preset or a typed value is
+                // still the decimal point, and the formula keeps it.
+                double n = new SteamLib.PropertyCalculator().PropertyCalc(0.0035, 300, 2, "n", 0, 0, 0.5893);
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    wavelength.SelectedIndex = 2;
+                    excel.Type("TBProperty1", "0.0035");
+                    excel.Click("BtnCompute");
+                    Assert.Equal(n, Number(excel.Result(33)), 9);
+                    Near(0.254991145e4, excel.Result(5));
+                    excel.ClickResultCell(2, 5);
+                    excel.ChooseCell("F5");
+                    Assert.Equal("=STEAMPT(0.0035,300,0,1,\"h\",0.5893)", excel.Formula("F5"));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+                excel.Type("TBProperty1", "3");
                 excel.PaneControl<NumericUpDown>("NumericNoOfDigits").Value = 3;
                 excel.Click("BtnCompute");
                 Assert.Equal(115.331, Number(excel.Result(5)));
@@ -183,6 +205,8 @@ namespace SteamXL.Tests
                 RadioButton iterative = excel.PaneControl<RadioButton>("RBIterative");
                 Assert.False(iterative.Enabled);
                 Assert.True(backward.Checked);
+                // A lone sign, the start of a negative number, is not yet a number to check.
+                excel.Type("TBProperty1", "-");
                 excel.Type("TBProperty1", "25");
                 excel.Type("TBProperty2", "650");
                 Assert.True(iterative.Enabled);
@@ -202,6 +226,7 @@ namespace SteamXL.Tests
 
                 excel.PaneControl<ComboBox>("CBInputFunction").SelectedIndex = 10;
                 GroupBox maxwell = excel.PaneControl<GroupBox>("GBMaxwell");
+                excel.Type("TBProperty1", ".");
                 excel.Type("TBProperty1", "10");
                 Assert.False(maxwell.Enabled);
                 excel.Type("TBProperty1", "20");
