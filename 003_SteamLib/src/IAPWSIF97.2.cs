@@ -476,7 +476,8 @@ namespace SteamLib
 
                     Piterate = SecantMethodRegion1();
 
-                    // If no attempt reaches Ps, the last secant result is returned.
+                    // If no attempt reaches Ps, the last secant result (0 when that attempt left
+                    // the range) is returned.
                     if (Math.Round(Piterate, 3) >= Ps)
                     {
                         break;
@@ -514,6 +515,7 @@ namespace SteamLib
         public double IterationTvPRegion1(double volume, double P)
         {
             double pressure = P;
+            Piterate = 0;
             // Tries starting temperatures 273.15 + i K for i up to 999, each with a unit-wide
             // secant pair.
             for (int i = 0; i <= 999; i++)
@@ -537,7 +539,8 @@ namespace SteamLib
                     }
 
                     // Convergence means an exact zero residual or two equal residuals in a row. If
-                    // neither happens within 98 steps, Piterate keeps its earlier value.
+                    // neither happens within 98 steps, Piterate keeps the value of an earlier
+                    // attempt of this call, or 0.
                     if (TvParray[j] == 0 || TvParray[j - 1] == TvParray[j])
                     {
                         Piterate = Tarray[j];
@@ -549,8 +552,8 @@ namespace SteamLib
                         Console.WriteLine("P = " + Math.Round(Tarray[j], 4) + "-----" + TvParray[j]);
                     }
                 }
-                // Piterate is shared with the pressure search, so a leftover value of 273.15 or
-                // more from an earlier call ends this loop on the first attempt.
+                // Piterate is reset to 0 above, so only a temperature found by this call ends the
+                // loop.
                 if (Math.Round(Piterate, 2) >= 273.15)
                 {
                     break;
@@ -573,14 +576,15 @@ namespace SteamLib
         // SecantMethod start
         public double SecantMethodRegion1()
         {
+            Converged = 0;
             for (int i = 2; i <= 99; i++)
             {
                 // A secant step. Equal successive residuals would divide by zero, but the check
                 // below ends the loop on that condition first.
                 Parray[i] = Parray[i - 1] - (Parray[i - 1] - Parray[i - 2]) * PvTarray[i - 1] / (PvTarray[i - 1] - PvTarray[i - 2]);
                 PvTarray[i] = f(Parray[i], temp);
-                // Leaving the range from Ps to 100 MPa marks the attempt as not converged.
-                // Converged then still holds whatever it held before.
+                // Leaving the range from Ps to 100 MPa marks the attempt as not converged; the
+                // method then returns 0, which the caller takes as no root.
                 if (Math.Round(Parray[i], 3) < Ps || Math.Round(Parray[i], 3) > 100)
                 {
                     ConvergedPoint = false;
@@ -874,8 +878,7 @@ namespace SteamLib
             v = vRegion2Calc(pressure, temperature);
             Cp = CpRegion2Calc(pressure, temperature);
             AlphaV = alphavRegion2Calc(pressure, temperature);
-            // Subtracts Cp, which Region 1 does not.
-            deltaT = v * (1 - temperature * AlphaV) - Cp;
+            deltaT = v * (1 - temperature * AlphaV);
             return deltaT;
         }
 
@@ -1090,10 +1093,10 @@ namespace SteamLib
             Pi = P / Eqn16P_;
             T = temp;
             Tow = Eqn16T_ / T;
-            GammaTow0 = fnRegion2GammaTow0(T);
-            GammaTowr = fnRegion2GammaTowr(P, T);
-            Gamma0 = fnRegion2Gamma0(P, T);
-            Gammar = fnRegion2Gammar(P, T);
+            GammaTow0 = fnRegion2MetaGammaTow0(P, T);
+            GammaTowr = fnRegion2MetaGammaTowr(P, T);
+            Gamma0 = fnRegion2MetaGamma0(P, T);
+            Gammar = fnRegion2MetaGammar(P, T);
             s = (Tow * (GammaTow0 + GammaTowr) - (Gamma0 + Gammar)) * R;
             return s;
         }
@@ -1105,13 +1108,13 @@ namespace SteamLib
             T = temp;
             Pi = P / Eqn16P_;
             Tow = Eqn16T_ / T;
-            GammaTow0 = fnRegion2GammaTow0(T);
-            GammaTowr = fnRegion2GammaTowr(P, T);
+            GammaTow0 = fnRegion2MetaGammaTow0(P, T);
+            GammaTowr = fnRegion2MetaGammaTowr(P, T);
             // Pi and Tow are computed again with the same values as above.
             Pi = P / Eqn16P_;
             Tow = Eqn16T_ / T;
             GammaPi0 = 1 / Pi;
-            GammaPir = fnRegion2GammaPir(P, T);
+            GammaPir = fnRegion2MetaGammaPir(P, T);
             u = (Tow * (GammaTow0 + GammaTowr) - Pi * (GammaPi0 + GammaPir)) * R * T;
             return u;
         }
@@ -1123,8 +1126,8 @@ namespace SteamLib
             T = temp;
             Pi = P / Eqn16P_;
             Tow = Eqn16T_ / T;
-            GammaTowTow0 = fnRegion2GammaTowTow0(T);
-            GammaTowTowr = fnRegion2GammaTowTowr(P, T);
+            GammaTowTow0 = fnRegion2MetaGammaTowTow0(P, T);
+            GammaTowTowr = fnRegion2MetaGammaTowTowr(P, T);
             Cp = ((Tow * Tow) * (GammaTowTow0 + GammaTowTowr)) * -1 * R;
             return Cp;
         }
@@ -1136,11 +1139,11 @@ namespace SteamLib
             T = temp;
             Pi = P / Eqn16P_;
             Tow = Eqn16T_ / T;
-            GammaTowTow0 = fnRegion2GammaTowTow0(T);
-            GammaTowTowr = fnRegion2GammaTowTowr(P, T);
-            GammaPir = fnRegion2GammaPir(P, T);
-            GammaPiTowr = fnRegion2GammaPiTowr(P, T);
-            GammaPiPir = fnRegion2GammaPiPir(P, T);
+            GammaTowTow0 = fnRegion2MetaGammaTowTow0(P, T);
+            GammaTowTowr = fnRegion2MetaGammaTowTowr(P, T);
+            GammaPir = fnRegion2MetaGammaPir(P, T);
+            GammaPiTowr = fnRegion2MetaGammaPiTowr(P, T);
+            GammaPiPir = fnRegion2MetaGammaPiPir(P, T);
             Cv = (Tow * Tow * (GammaTowTow0 + GammaTowTowr) * -1 - Math.Pow(1 + Pi * GammaPir - Tow * Pi * GammaPiTowr, 2) / (1 - Pi * Pi * GammaPiPir)) * R;
             return Cv;
         }
@@ -1152,11 +1155,11 @@ namespace SteamLib
             T = temp;
             Pi = P / Eqn16P_;
             Tow = Eqn16T_ / T;
-            GammaPir = fnRegion2GammaPir(P, T);
-            GammaPiPir = fnRegion2GammaPiPir(P, T);
-            GammaTowTow0 = fnRegion2GammaTowTow0(T);
-            GammaTowTowr = fnRegion2GammaTowTowr(P, T);
-            GammaPiTowr = fnRegion2GammaPiTowr(P, T);
+            GammaPir = fnRegion2MetaGammaPir(P, T);
+            GammaPiPir = fnRegion2MetaGammaPiPir(P, T);
+            GammaTowTow0 = fnRegion2MetaGammaTowTow0(P, T);
+            GammaTowTowr = fnRegion2MetaGammaTowTowr(P, T);
+            GammaPiTowr = fnRegion2MetaGammaPiTowr(P, T);
             w = Math.Sqrt((1 + 2 * Pi * GammaPir + Pi * Pi * (GammaPir * GammaPir)) / ((1 - Pi * Pi * GammaPiPir + Math.Pow(1 + Pi * GammaPir - Tow * Pi * GammaPiTowr, 2) / (Tow * Tow * (GammaTowTow0 + GammaTowTowr)))) * R * T * 1000);
 
             return w;
@@ -1166,14 +1169,13 @@ namespace SteamLib
         // Public calc tool for Region 3
         public void Region3Calc()
         {
-            // Takes its inputs from the Rho and T fields, which the caller must set. Only p is
-            // computed here; Z, JouleThomCoeff, IsenExp and the others below read the P field,
-            // which this method does not update.
+            // Takes its inputs from the Rho and T fields, which the caller must set. The pressure
+            // computed here goes to P (and p), which Z, IsenExp and the others below read.
             v = 1 / Rho;
             Delta = Rho / Rhoc;
             Tow = Tc / T;
 
-            p = PRegion3Calc(Rho, T);
+            P = PRegion3Calc(Rho, T);
             u = uRegion3Calc(Rho, T);
             s = sRegion3Calc(Rho, T);
             h = EnthalpyRegion3Calc(Rho, T);
@@ -1188,11 +1190,11 @@ namespace SteamLib
             GibbsFree = GibbsFreeRegion3Calc(Rho, T);
             HelmFree = HelmEnergyRegion3Calc(Rho, T);
             JouleThomCoeff = JouleThomCoeffRegion3Calc(P, T, Rho);
-            IsoJouleThomCoeff = IsoJouleThomCoeffRegion3Calc(P, T);
+            IsoJouleThomCoeff = IsoJouleThomCoeffRegion3Calc(Rho, T);
             IsenExp = IsentropicExpRegion3Calc(1 / Rho, P, T);
             deltaT = IsoThrottCoeffRegion3Calc(P, T, 1 / Rho);
             Pr = PrandtlNoRegion3Calc(Rho, P, T);
-            ThermDiff = ThermDiffRegion3Calc(1 / Rho, P, T);
+            ThermDiff = ThermDiffRegion3Calc(Rho, P, T);
             Eta = DynamicViscosityCalc(1 / v, T);
             KinVis = KinVisRegion3Calc(Rho, T);
             Phase = "Super Critical";

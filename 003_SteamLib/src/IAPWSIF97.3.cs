@@ -293,10 +293,10 @@ namespace SteamLib
                 _temp = -pressure * 1000 * _Tow / (Delta * Delta * Rhoc * this.R * Tc) - (Delta * PhiDeltaDelta + PhiDelta);
                 deltaDelta = Delta - _funcPhiDelta / _temp;
 
-                // A negative step would give a non-physical density, so the iterate is pushed to
-                // 700 instead, which sends the next pass from a large reduced density.
+                // A negative step would give a non-physical density, so the iterate is pushed to a
+                // density of 700 kg/m3 instead, and the next pass starts from there.
                 if (deltaDelta < 0)
-                    deltaDelta = 700;
+                    deltaDelta = 700 / Rhoc;
 
                 // Stops once the Newton step is below 1E-13; if 80000 passes go by without that,
                 // the last step is returned unconverged.
@@ -345,9 +345,8 @@ namespace SteamLib
                 // Delta to density.
                 PhiDelta_ = PhiDelta_ + this.Table30nArray[i] * this.Table30IArray[i] * ((this.Table30IArray[i] - 1) / Rhoc) * Math.Pow(Delta, this.Table30IArray[i] - 2) * Math.Pow(Tow, this.Table30JArray[i]);
             }
-            // Contribution of the log term's derivative, written with Rho0 rather than the current
-            // density.
-            PhiDelta_ = PhiDelta_ + (-this.Table30nArray[0]) * this.Rhoc / this.Rho0 / this.Rho0;
+            // Contribution of the log term's derivative at the current density.
+            PhiDelta_ = PhiDelta_ + (-this.Table30nArray[0]) * this.Rhoc / density / density;
 
             return PhiDelta_;
         }
@@ -357,15 +356,16 @@ namespace SteamLib
             // Uses the P and T fields, not the pressure and temperature arguments, so those fields
             // must be set first.
             double PhiDelta = this.PhiDeltaCalc(this.P, this.T, Rho);
-            // Residual of p/(rho*R*T) - PhiDelta, stored in fnR3 as well as returned.
-            this.fnR3 = this.P / (Rho * this.R * this.T) - PhiDelta;
+            // Residual of p/(rho*R*T) - Delta*PhiDelta, with p turned into kPa, stored in fnR3
+            // as well as returned.
+            this.fnR3 = this.P * 1000 / (Rho * this.R * this.T) - Rho / this.Rhoc * PhiDelta;
             return this.fnR3;
         }
         public double fnDensityR3_Calc(double pressure, double temperature, double Rho)
         {
             double PhiDelta_ = this.PhiDelta_Calc(this.P, this.T, Rho);
             // Derivative of the residual above with respect to density, also kept in a field.
-            this.fnR3_ = this.P * (-1) / (Rho * Rho * this.R * this.T) - PhiDelta_;
+            this.fnR3_ = this.P * 1000 * (-1) / (Rho * Rho * this.R * this.T) - (this.PhiDeltaCalc(this.P, this.T, Rho) + Rho * PhiDelta_) / this.Rhoc;
             return this.fnR3_;
         }
         #endregion
@@ -624,14 +624,10 @@ namespace SteamLib
         {
             double _IsoThrottCoeff = 0;
             double _Volume = this.vRegion5Calc(pressure, temperature);
-            // The value named _alphav is unused below; the expression reads the alphav field set
-            // by Region5Calc.
-            double _alphav = this.alphapRegion5Calc(pressure, temperature);
+            double _alphav = this.alphavRegion5Calc(pressure, temperature);
             double _Cp = this.CpRegion5Calc(pressure, temperature);
 
-            // Depends on the alphav field, so it must run after that field is filled for this
-            // state.
-            _IsoThrottCoeff = _Volume * (1 - temperature * alphav) - _Cp;
+            _IsoThrottCoeff = _Volume * (1 - temperature * _alphav);
             return _IsoThrottCoeff;
         }
 
@@ -696,9 +692,8 @@ namespace SteamLib
         public double dPdv_TRegion5Calc(double pressure, double temperature)
         {
             double _dPdv = 0;
-            // Evaluates region 2 equations even though the method is for region 5.
-            double _dvdP = this.vRegion2Calc(pressure, temperature);
-            double _kT = this.kTRegion2Calc(pressure, temperature);
+            double _dvdP = this.vRegion5Calc(pressure, temperature);
+            double _kT = this.kTRegion5Calc(pressure, temperature);
 
             _dPdv = -1 / (_dvdP * _kT);
 
@@ -1085,8 +1080,8 @@ namespace SteamLib
         #region Peudosubli
         public void SublimationPressure()
         {
-            // Reduced temperature is T over 273.15 K.
-            Thetasubl = this.T / 273.15;
+            // Reduced temperature is T over the triple-point temperature 273.16 K.
+            Thetasubl = this.T / 273.16;
 
             Psubl = 0;
             for (int i = 0; i < 3; i++)
@@ -1094,9 +1089,8 @@ namespace SteamLib
                 Psubl = Psubl + this.PSublaArray[i] * Math.Pow(this.Thetasubl, this.PSublbArray[i]);
             }
 
-            // Sublimation pressure = exp(sum a*theta^b / theta); Psubl is left in the unit the
-            // coefficient table implies.
-            Psubl = Math.Exp(Psubl / Thetasubl);
+            // Sublimation pressure = pt * exp(sum a*theta^b / theta), in MPa (pt = 611.657 Pa).
+            Psubl = 0.000611657 * Math.Exp(Psubl / Thetasubl);
         }
         #endregion
     }

@@ -189,9 +189,8 @@ namespace SteamLib
             P = pressure;
             // collocates the estimated density and temperature
             Estimate[0] = num / Rhoc;
-            // The initial guess uses the field T, not the temperature argument; num2 is assigned
-            // but never read, so the argument has no effect on the start point.
-            Estimate[1] = Tc / T;
+            // The initial guess is the temperature argument held in num2.
+            Estimate[1] = Tc / num2;
 
 
             double errorFx = 0.0;
@@ -231,10 +230,10 @@ namespace SteamLib
                 Matrix[0] = ((P - ((Estimate[0] * Rhoc) * R * (Tc / Tow) * 0.001 * Delta * PhiDelta)) * -1.0);
                 Matrix[1] = ((h - R * (Tc / Tow) * ((Tow * PhiTow) + (Delta * PhiDelta))) * -1.0);
 
-                Jacobian[0, 0] = ((-Rhoc * R * ((Tc) / (Tow)) * (Rhoc * 0.001)) * ((2.0 * Delta * PhiDelta) + ((Delta * Delta) * PhiDeltaDelta)));
+                Jacobian[0, 0] = ((-Rhoc * R * ((Tc) / (Tow)) * 0.001) * ((2.0 * Delta * PhiDelta) + ((Delta * Delta) * PhiDeltaDelta)));
                 Jacobian[0, 1] = ((-Rhoc * 0.001) * (Delta * Delta) * R * Tc * ((-PhiDelta / (Tow * Tow)) + (PhiDelta_Tow / Tow)));
-                Jacobian[1, 0] = -Rhoc * Tc * (PhiDelta_Tow + (1 / Tow) * (PhiDelta + Delta * PhiDeltaDelta));
-                Jacobian[1, 1] = -Rhoc * Tc * (PhiTowTow + Delta * (-PhiDelta / (Tow * Tow) + (1 / Tow) * (PhiDelta_Tow)));
+                Jacobian[1, 0] = -R * Tc * (PhiDelta_Tow + (1 / Tow) * (PhiDelta + Delta * PhiDeltaDelta));
+                Jacobian[1, 1] = -R * Tc * (PhiTowTow + Delta * (-PhiDelta / (Tow * Tow) + (1 / Tow) * (PhiDelta_Tow)));
  
 
                 // The 2x2 inverse is formed from the adjugate divided by this determinant. An
@@ -362,16 +361,16 @@ namespace SteamLib
             for (int i = 0; i < 100000; i++)
             {
                 // Unlike regions 1 and 2, this loop iterates on T in kelvin directly and passes T,
-                // not tau, to the gamma functions. Tow is set here but never read in this loop.
+                // not tau, to the gamma functions. Tow turns the tau-derivative into dh/dT below.
                 Tow = 1000.0 / T;
                 GammaTow0 = fnRegion5GammaTow0(pressure, T);
                 GammaTowr = fnRegion5GammaTowr(P, T);
                 GammaTowTow0 = fnRegion5GammaTowTow0(pressure, T);
                 GammaTowTowr = fnRegion5GammaTowTowr(P, T);
-                // The residual is h - 1000*R*gamma_tau with tau = 1000/T. The step adds fx/dfx
-                // even though dfx is the tau-derivative, so the step assumes that sign convention.
+                // The residual is h - 1000*R*gamma_tau with tau = 1000/T, and dfx is dh/dT =
+                // -R*tau^2*gamma_tautau, so the step adds fx/dfx.
                 fx = (h) - 1000.0 * R * ((GammaTow0 + GammaTowr));
-                dfx = (-1000.0 * R) * ((GammaTowTow0 + GammaTowTowr));
+                dfx = (-R * Tow * Tow) * ((GammaTowTow0 + GammaTowTowr));
                 Tnw = T + fx / dfx;
                 errorT = Math.Abs(Math.Abs(Tnw - T) / Tnw);
                 if (errorT < epsilon)
@@ -553,9 +552,8 @@ namespace SteamLib
             P = pressure;
             // collocates the estimated density and temperature
             Estimate[0] = num / Rhoc;
-            // As in the enthalpy variant, the start temperature comes from the field T rather than
-            // the temperature argument held in num2.
-            Estimate[1] = Tc / T;
+            // As in the enthalpy variant, the start temperature is the argument held in num2.
+            Estimate[1] = Tc / num2;
 
 
             double errorFx = 0.0;
@@ -593,7 +591,7 @@ namespace SteamLib
                 // well as its derivatives in this variant.
                 Matrix[1] = ((s - R * ((Tow * PhiTow) - Phi)) * -1.0);
 
-                Jacobian[0, 0] = ((-Rhoc * R * ((Tc) / (Tow)) * (Rhoc * 0.001)) * ((2.0 * Delta * PhiDelta) + ((Delta * Delta) * PhiDeltaDelta)));
+                Jacobian[0, 0] = ((-Rhoc * R * ((Tc) / (Tow)) * 0.001) * ((2.0 * Delta * PhiDelta) + ((Delta * Delta) * PhiDeltaDelta)));
                 Jacobian[0, 1] = ((-Rhoc * 0.001) * (Delta * Delta) * R * Tc * ((-PhiDelta / (Tow * Tow)) + (PhiDelta_Tow / Tow)));
                 // The second Jacobian row is the derivative of R*(tau*phi_tau - phi) with respect
                 // to delta and tau. In the second entry, PhiTow - PhiTow cancels, which leaves
@@ -991,9 +989,10 @@ namespace SteamLib
                 Matrix[0] = ((s - R * ((Tow * GammaTow) - Gamma))* -1.0);
                 Matrix[1] = ((h - R * (1386.0) * GammaTow)* -1.0);
 
-                Jacobian[0, 0] = (-R * ((Tow * GammaTow_Pi) - GammaPi));
+                // The unknown is p in MPa and the gammas are pi-derivatives, pi = p/16.53.
+                Jacobian[0, 0] = (-R * ((Tow * GammaTow_Pi) - GammaPi)) / 16.53;
                 Jacobian[0, 1] = (-R * (GammaTow + Tow * GammaTowTow - GammaTow));
-                Jacobian[1, 0] = (-1386.0) * R * (GammaTow_Pi);
+                Jacobian[1, 0] = (-1386.0) * R * (GammaTow_Pi) / 16.53;
                 Jacobian[1, 1] = (-1386.0) * R * GammaTowTow;
 
                 JDeterminant = Jacobian[0, 0] * Jacobian[1, 1] - Jacobian[1, 0] * Jacobian[0, 1];

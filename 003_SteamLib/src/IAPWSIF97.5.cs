@@ -158,31 +158,31 @@ namespace SteamLib
         }
 
         /// <summary>
-        /// One-variable Newton iteration in X on the region 2 enthalpy form 540 * R * (GammaTow0 +
-        /// GammaTowr), with P held fixed. XOld starts at 0, so the first Tow is 540 / 0, which is
-        /// infinity. The method returns the field T, which this loop never assigns.
+        /// One-variable Newton iteration in the temperature X on the region 5 enthalpy form 1000 *
+        /// R * (GammaTow0 + GammaTowr), with P held fixed. X starts at 1900 K; the converged X is
+        /// returned.
         /// </summary>
         public double Region5NewtonMethodThs(double pressure, double enthalpy, double entropy)
         {
             P = pressure;
             h = enthalpy;
             s = entropy;
-            double XOld = 0, XNew = 0;
+            double XOld = 1900.0, XNew = 0;
             double h_T, fx, Error;
             double TOL = 0.000000000000001;
             const int NMax = 100000;
 
             for (int k = 0; k < NMax; k++)
             {
-                Tow = (540 / XOld);
-                GammaTow0 = fnRegion2GammaTow0(XOld);
-                GammaTowr = fnRegion2GammaTowr(P, XOld);
-                GammaTowTow0 = fnRegion2GammaTowTow0(XOld);
-                GammaTowTowr = fnRegion2GammaTowTowr(P, XOld);
+                Tow = (1000 / XOld);
+                GammaTow0 = fnRegion5GammaTow0(P, XOld);
+                GammaTowr = fnRegion5GammaTowr(P, XOld);
+                GammaTowTow0 = fnRegion5GammaTowTow0(P, XOld);
+                GammaTowTowr = fnRegion5GammaTowTowr(P, XOld);
                
 
-                fx = h - (540 * R * (GammaTow0 + GammaTowr));
-                h_T = -540 * R * (GammaTowTow0 + GammaTowTowr);
+                fx = h - (1000 * R * (GammaTow0 + GammaTowr));
+                h_T = -R * Tow * Tow * (GammaTowTow0 + GammaTowTowr);
                 XNew = XOld + (fx / h_T);
                 // The convergence test is the relative change in X against TOL = 1e-15. If it
                 // never passes, the loop stops after NMax iterations.
@@ -195,7 +195,7 @@ namespace SteamLib
                 }
                 XOld = XNew;
             }
-            return T;
+            return XNew;
         }
 
         /// <summary>
@@ -497,7 +497,7 @@ namespace SteamLib
             Ps1 = SaturationPressure(273.15);
             Ps2 = SaturationPressure(623.15);
 
-            if (pressure >= Ps1 && pressure <= 100)
+            if (pressure > 0 && pressure <= 100)
             {
                 if (temperature >= 273.15 && temperature <= 623.15)
                 {
@@ -535,7 +535,7 @@ namespace SteamLib
                     }
                 }
             }
-            // Region 5 is checked outside the Ps1..100 pressure gate, so its range is 0 < p <= 50.
+            // Region 5 is checked outside the 0..100 pressure gate, so its range is 0 < p <= 50.
             if (pressure > 0 && pressure <= 50)
             {
                 if (temperature > 1073.15 && temperature <= 2273.15)

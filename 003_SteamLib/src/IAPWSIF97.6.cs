@@ -471,10 +471,10 @@ namespace SteamLib
                                 T = Region1NewtonMethodTPh(pressure, T, enthalpy);
                             }
                         }
-                        // This branch sets only T to the saturation temperature. Region is not
-                        // changed here.
+                        // Inside the dome T is the saturation temperature and the region is 4.
                         if (h >= hReg1to4 && h <= hRight3to4)
                         {
+                            Region = 4;
                             this.T = this.SaturationTemperature(pressure);
                         }
                         
@@ -531,8 +531,8 @@ namespace SteamLib
                                 }
                             }
                             // Between the 623.15 K saturation pressure and Pc, the backward
-                            // equations apply only at or above Ps3h. Below it the state is treated
-                            // as saturated.
+                            // equations apply only at or above Ps3h. Below it the state is two-phase
+                            // (region 4).
                             if (pressure < this.Pc && pressure >= this.PsRight1)
                             {                                
                                 if (pressure >= this.Ps3h)
@@ -573,6 +573,7 @@ namespace SteamLib
                                 }
                                 if (pressure < this.Ps3h)
                                 {
+                                    Region = 4;
                                     this.T = this.SaturationTemperature(pressure);
                                 }
                             }
@@ -598,9 +599,9 @@ namespace SteamLib
                     }
                     if (pressure > 4.00 && pressure <= 100.00)
                     {
-                        // This test is an OR, so any enthalpy at or above the 4 MPa saturated
-                        // steam value selects 2b, even when it is at or below h2bc.
-                        if (enthalpy >= this.h2aLeft2 || enthalpy > this.h2bc)
+                        // 2b is all of region 2 (htempRight3 up) below 6.546699678 MPa, and the part
+                        // above h2bc from there up.
+                        if (enthalpy >= this.htempRight3 && (pressure < 6.546699678 || enthalpy > this.h2bc))
                         {
                             Region = 2;
                             if (method == 0)

@@ -162,6 +162,7 @@ namespace SteamLib
                     {
                         T = Region4BackCalcTshs(enthalpy, entropy);
                         P = SaturationPressure(T);
+                        Rho = -1.0;
                     }
                     if (method == 1)
                     {
@@ -208,6 +209,7 @@ namespace SteamLib
                     {
                         T = Region4BackCalcTshs(enthalpy, entropy);
                         P = SaturationPressure(T);
+                        Rho = -1.0;
                     }
                     if (method == 1)
                     {
@@ -275,6 +277,7 @@ namespace SteamLib
                     {
                         T = Region4BackCalcTshs(enthalpy, entropy);
                         P = SaturationPressure(T);
+                        Rho = -1.0;
                     }
                     if (method == 1)
                     {
@@ -318,6 +321,7 @@ namespace SteamLib
                     {
                         T = Region4BackCalcTshs(enthalpy, entropy);
                         P = SaturationPressure(T);
+                        Rho = -1.0;
                     }
                     if (method == 1)
                     {
@@ -383,6 +387,7 @@ namespace SteamLib
                     {
                         T = Region4BackCalcTshs(enthalpy, entropy);
                         P = SaturationPressure(T);
+                        Rho = -1.0;
                     }
                     if (method == 1)
                     {
@@ -405,6 +410,7 @@ namespace SteamLib
                     {
                         T = Region4BackCalcTshs(enthalpy, entropy);
                         P = SaturationPressure(T);
+                        Rho = -1.0;
                     }
                     if (method == 1)
                     {

@@ -494,7 +494,7 @@ namespace SteamLib
             // Runs the same three-unknown Newton iteration as the Maxwell solvers. It writes the
             // shared fields T, Den1, Den2, Psaturation, density1 and density2.
             IAPWS95 newIAPWS95 = new IAPWS95();
-            double presSat = 0, density = 0;
+            double presSat = pressure;
             //Saturation Temperature at Pressure Saturation
             T = SaturationTemperature(presSat);
             //initial guess from International Steam Table 2011 Appendix P 5
@@ -626,11 +626,11 @@ namespace SteamLib
             density1 = funcRhoFluid[1] * Rhoc;
             density2 = funcRhoFluid[2] * Rhoc;
   
-            // The returned array holds the local presSat and density, not the solved values stored
-            // in Psaturation, density1 and density2.
-            object[] object2 = new object[2];
-            object2[0] = (presSat);
-            object2[1] = (density);
+            // Result order is [pressure, liquid density, vapour density], as in MaxwellConditionSatP.
+            object[] object2 = new object[3];
+            object2[0] = (Psaturation);
+            object2[1] = (density1);
+            object2[2] = (density2);
             return object2;
         }
 
@@ -804,15 +804,15 @@ namespace SteamLib
                     alphav = alphavRegion1Calc(pressure, temperature);
                     Cp = CpRegion1Calc(pressure, temperature);
                     volume = vRegion1Calc(pressure, temperature);
-                    // du/dT at constant P = cp - p*v*alphav, because u = h - p*v.
-                    du_dT_P = Cp - (pressure * volume * alphav);
+                    // du/dT at constant P = cp - 1000*p*v*alphav, because u = h - p*v (p in MPa).
+                    du_dT_P = Cp - (pressure * volume * alphav * 1000);
                     break;
 
                 case 2:
                     alphav = alphavRegion2Calc(pressure, temperature);
                     Cp = CpRegion2Calc(pressure, temperature);
                     volume = vRegion2Calc(pressure, temperature);
-                    du_dT_P = Cp - (pressure * volume * alphav);
+                    du_dT_P = Cp - (pressure * volume * alphav * 1000);
                     break;
 
                 case 3:
@@ -827,14 +827,14 @@ namespace SteamLib
                     }
                     alphav = alphavRegion3Calc((1 / volume), temperature);
                     Cp = CpRegion3Calc((1 / volume), temperature);
-                    du_dT_P = Cp - (pressure * volume * alphav);
+                    du_dT_P = Cp - (pressure * volume * alphav * 1000);
                     break;
 
                 case 5:
                     alphav = alphavRegion5Calc(pressure, temperature);
                     Cp = CpRegion5Calc( pressure, temperature);
                     volume = vRegion5Calc(pressure, temperature);
-                    du_dT_P = Cp - (pressure * volume * alphav);
+                    du_dT_P = Cp - (pressure * volume * alphav * 1000);
                     break;
 
             }
@@ -962,15 +962,15 @@ namespace SteamLib
                     alphav = alphavRegion1Calc(pressure, temperature);
                     s = sRegion1Calc(pressure, temperature);
                     volume = vRegion1Calc(pressure, temperature);
-                    // df/dT at constant P = -p*v*alphav - s, because f = g - p*v.
-                    df_dT_P = (-pressure * volume * alphav) - s;
+                    // df/dT at constant P = -1000*p*v*alphav - s, because f = g - p*v (p in MPa).
+                    df_dT_P = (-pressure * volume * alphav * 1000) - s;
                     break;
 
                 case 2:
                     alphav = alphavRegion2Calc(pressure, temperature);
                     s = sRegion2Calc(pressure, temperature);
                     volume = vRegion2Calc(pressure, temperature);
-                    df_dT_P = (-pressure * volume * alphav) - s;
+                    df_dT_P = (-pressure * volume * alphav * 1000) - s;
                     break;
 
                 case 3:
@@ -985,14 +985,14 @@ namespace SteamLib
                     }
                     alphav = alphavRegion3Calc((1 / volume), temperature);
                     s = sRegion3Calc((1 / volume), temperature);
-                    df_dT_P = (-pressure * volume * alphav) - s;
+                    df_dT_P = (-pressure * volume * alphav * 1000) - s;
                     break;
 
                 case 5:
                     alphav = alphavRegion5Calc(pressure, temperature);
                     s = sRegion5Calc(pressure, temperature);
                     volume = vRegion5Calc(pressure, temperature);
-                    df_dT_P = (-pressure * volume * alphav) - s;
+                    df_dT_P = (-pressure * volume * alphav * 1000) - s;
                     break;
 
             }

@@ -53,8 +53,8 @@ namespace SteamLib
              vMaxcr = 1 / vRegion2Calc(SaturationPressure(623.15),623.15);
              vMinp5 = 1 / vRegion5Calc(psat273,temperature);
              vMaxp5 = 1 / vRegion5Calc(50,temperature);
-             // Outside 273.15..2273.15 no branch runs, and the result holds region 0 plus whatever
-             // P was last stored.
+             // Outside 273.15..2273.15 no branch runs, and the result holds region 0 and P = 0.
+             P = 0;
              if ((temperature >= 273.15) && (temperature <= 2273.15))
              {
                  if ((temperature >= 273.15) && (temperature <= 623.15))
@@ -314,6 +314,7 @@ namespace SteamLib
              hspmaxstt = EnthalpyRegion3Calc(Region3SaturationVapCalcSatT(temperature), temperature);
              hMinp5 = EnthalpyRegion5Calc(50, temperature);
              hMaxp5 = EnthalpyRegion5Calc(psat273, temperature);
+             P = 0;
              if ((temperature >= 273.15) && (temperature <= 2273.15))
              {
 
@@ -535,8 +536,8 @@ namespace SteamLib
 
          /// <summary>
          /// Entropy version of the region classifier. It stores the region in the shared Region
-         /// field instead of a local. A temperature that matches no branch therefore returns the
-         /// Region value left by an earlier call.
+         /// field instead of a local, cleared first with P, so a state that matches no branch
+         /// returns region 0 and P = 0.
          /// </summary>
          public object[] BoundaryCheckPTs(double temperature, double entropy)
          {
@@ -559,6 +560,8 @@ namespace SteamLib
              // The entropy of region 1 at 100 and 623.15, the lowest region 3 entropy at the
              // region 1/3 boundary.
              sMaxp2 = sRegion1Calc(100,623.15);
+             Region = 0;
+             P = 0;
              if ((temperature >= 273.15) && (temperature <= 2273.15))
              {
                  if ((temperature >= 273.15) && (temperature <= 623.15))
@@ -809,12 +812,12 @@ namespace SteamLib
              for (int i = 0; i < 80000; i++)
              {
                  // Keeps b and c on opposite sides of the root. When they share a sign, c goes
-                 // back to the previous point a and the step history is reset to a bisection
-                 // width.
+                 // back to the previous point a, with its value, and the step history is reset to
+                 // a bisection width.
                  if ((fb > 0 & fc > 0) || (fb < 0 & fc < 0))
                  {
                      c = a;
-                     fc = fb;
+                     fc = fa;
                      d = e = b - a;
                  }
                  // Makes b the better estimate by swapping so that |f(b)| ≤ |f(c)|.

@@ -35,8 +35,10 @@ namespace SteamLib
             double BoundaryValue = -1;
             object[] R3TPu = new object[0];
 
-            // Outside this pressure window no block runs, so Region and T keep whatever values the
-            // instance already held and BoundaryValue stays -1.
+            // Region and T start at 0. Outside this pressure window no block runs, so they stay 0
+            // and BoundaryValue stays -1.
+            Region = 0;
+            T = 0;
             if (pressure > NewPsat273 && pressure <= 100)
             {
                 //If between region 1 and region 3
@@ -401,7 +403,7 @@ namespace SteamLib
                 GammaPiTowr = fnRegion5GammaPiTowr(pressure, 1000 / Tguess);
 
                 Fn = (intenergy * Tguess / (R * 1000)) - Tguess * (GammaTow0 + GammaTowr) + Pi * (GammaPi0 + GammaPir);
-                FnDot = (intenergy / (R * 1000)) - (Tguess * GammaTowTow0 + GammaTow0) - (Tow * GammaTowTowr + GammaTowr) + Pi * GammaPiTowr;
+                FnDot = (intenergy / (R * 1000)) - (Tguess * GammaTowTow0 + GammaTow0) - (Tguess * GammaTowTowr + GammaTowr) + Pi * GammaPiTowr;
 
                 Tguessold = Tguess - Fn / FnDot;
                 if (System.Math.Abs(Fn / FnDot) < 0.00000000000001)
@@ -420,7 +422,7 @@ namespace SteamLib
         public object[] BoundaryCheckPTu(double temperature, double intenergy)
         {
             // BoundaryValue carries the region number found, or 0 when no region matched. In that
-            // case P keeps its previous value.
+            // case P is 0.
             int BoundaryValue = 0;
             double NewPsat273 = SaturationPressure(273.15);
             double NewPsat623 = SaturationPressure(623.15);
@@ -445,6 +447,7 @@ namespace SteamLib
             
 
             // The blocks below are not exclusive. A later match overwrites P and BoundaryValue.
+            P = 0;
             if (temperature >= 273.15 && temperature <= 2273.15)
             {
                 //If between region 1 and region 3
@@ -577,7 +580,7 @@ namespace SteamLib
                 Pguessold = Pguess - Fn / FnDot;
 
                 //Break statements.
-                if (Pguessold == System.Double.NaN || Pguessold < 0)
+                if (System.Double.IsNaN(Pguessold) || Pguessold < 0)
                 {
                     // A negative step restarts the search at the saturation pressure at 273.15 K,
                     // in reduced form.
@@ -626,7 +629,7 @@ namespace SteamLib
                 Pguessold = Pguess - Fn / FnDot;
 
                 //Break statements.
-                if (Pguessold == System.Double.NaN || Pguessold < 0)
+                if (System.Double.IsNaN(Pguessold) || Pguessold < 0)
                 {
                     Pguessold = SaturationPressure(273.15);
                 }
@@ -670,10 +673,10 @@ namespace SteamLib
                 vguessold = vguess - Fn / FnDot;
 
                 //Break statements.
-                if (vguessold == System.Double.NaN || vguessold < 0)
+                if (System.Double.IsNaN(vguessold) || vguessold < 0)
                 {
-                    // A negative density step restarts at 110.
-                    vguessold = 110;
+                    // A negative density step restarts at 110 kg/m3, in reduced form.
+                    vguessold = 110 / Rhoc;
                 }
                 if (System.Math.Abs(Fn / FnDot) < 0.0000000000001)
                 {
@@ -717,9 +720,9 @@ namespace SteamLib
 
                 Pguessold = Pguess - Fn / FnDot;
 
-                if (Pguessold == System.Double.NaN || Pguessold < 0)
+                if (System.Double.IsNaN(Pguessold) || Pguessold < 0)
                 {
-                    Pguessold = SaturationPressure(273.15) / 16.53;
+                    Pguessold = SaturationPressure(273.15);
                 }
                 if (System.Math.Abs(Fn / FnDot) < 0.0000000000001)
                 {
@@ -1079,7 +1082,7 @@ namespace SteamLib
 
                 //Calculate the initial residual and initial Jacobian Matrix
                 //Initial residual
-                f[0] = (x[0] * x[1] * 1000 / (Delta * Rhoc * Tc) - (Delta * PhiDelta))*-1;
+                f[0] = (x[0] * x[1] * 1000 / (Delta * Rhoc * R * Tc) - (Delta * PhiDelta))*-1;
                 f[1] = ((intenergy * x[1] / (R * Tc) - (x[1] * PhiTow)))*-1;
                 //Initial jacobian
                 jac[0, 0] = x[1] * 1000 / (Delta * Rhoc * R * Tc);
@@ -1143,12 +1146,12 @@ namespace SteamLib
                 var tguess = Tc / xold[1];
                 var pguess = xold[0];
                 // Any step leaving the window from saturation pressure at 273.15 K up to 100 MPa,
-                // and from 623.15 K to 863.15 K, resets to 100 MPa and 863.15 K before the
-                // convergence test.
+                // and from 623.15 K to 863.15 K, is pulled back to the nearest edge of the window
+                // before the convergence test.
                 if (pguess < psat16 || pguess > 100 || tguess < 623.15 || tguess > 863.15)
                 {
-                    xold[0] = 100;
-                    xold[1] = Tc/(863.15);
+                    xold[0] = System.Math.Min(System.Math.Max(pguess, psat16), 100);
+                    xold[1] = Tc / System.Math.Min(System.Math.Max(tguess, 623.15), 863.15);
                 }
 
                 //Calculate the relative convergence test

@@ -1673,10 +1673,13 @@ namespace SteamLib
                         region3v = NewIAPWS97.vRegion3BackwardCalc(pressure, temperature);
                         region3v = 1 / NewIAPWS97.Region3DensityCalc(pressure, temperature, 1 / region3v);
                     }
-                    value = NewIAPWS97.FugacityRegion1Calc(pressure, temperature);
+                    // Region 3's g at its density, referred to region 2's ideal gas as in region 1.
+                    value = pressure * Math.Exp(NewIAPWS97.GibbsFreeRegion3Calc(1 / region3v, temperature)
+                        / (NewIAPWS97.R * temperature) - NewIAPWS97.GibbsIdealRegion2Calc(pressure, temperature));
                     break;
                 case 5:
-                    value = NewIAPWS97.FugacityRegion1Calc(pressure, temperature);
+                    // Region 5's own ideal gas: p exp(gamma_r).
+                    value = pressure * Math.Exp(NewIAPWS97.fnRegion5Gammar(pressure, temperature));
                     break;
             }
             return value;

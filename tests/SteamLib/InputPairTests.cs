@@ -17,12 +17,14 @@ namespace SteamXL.Tests
         }
 
         [Theory]
-        // (p,h); 10 MPa, 590 K lies below the B23 pressure range
+        // (p,h); 10 MPa, 590 K lies below the B23 pressure range; 100 MPa, 862 K is region 3 above
+        // 2801 kJ/kg
         [InlineData(1, 3, 300, 1)]
         [InlineData(1, 5, 800, 2)]
         [InlineData(1, 10, 590, 2)]
         [InlineData(1, 20, 630, 3)]
         [InlineData(1, 30, 1500, 5)]
+        [InlineData(1, 100, 862, 3)]
         // (p,s)
         [InlineData(2, 3, 300, 1)]
         [InlineData(2, 8, 600, 2)]
@@ -86,6 +88,23 @@ namespace SteamXL.Tests
             }
         }
 
+        // The Newton refinements (method 1) of (p,h) in regions 3 and 5, (p,s) in region 3 and
+        // (h,s) in region 1 converge to round-off.
+        [Theory]
+        [InlineData(1, 25, 650)]
+        [InlineData(1, 50, 2200)]
+        [InlineData(2, 25, 650)]
+        [InlineData(9, 15, 600)]
+        public void NewtonMethodGivesBackTheStateToRoundOff(int index, double p, double T)
+        {
+            PropertyCalculator forward = Run(p, T, 0, 1, 0);
+            PropertyCalculator back = index == 9 ? Run(forward.h, forward.s, 9, 1, 0)
+                : Run(p, index == 1 ? forward.h : forward.s, index, 1, 0);
+
+            Assert.Equal(T, back.T, 1e-10);
+            Assert.Equal(p, back.P, p * 1e-13);
+        }
+
         // Region 2 below 863.15 K, where the B23 pressure ends region 2, and region 3 between
         // 623.15 K and 700 K, vapour-like and up to 100 MPa; (p,u) gives back T.
         [Theory]
@@ -130,13 +149,35 @@ namespace SteamXL.Tests
             }
         }
 
+        // The same calculator, first at IF97 Table 5's 3 MPa state, then outside the range: nothing
+        // of the first state is kept.
+        [Theory]
+        [InlineData(3, 3, 112.324818, 1, 10000)]
+        [InlineData(5, 500, 975.542239, 500, 10000)]
+        [InlineData(6, 300, 0.392294792, 500, 30)]
+        [InlineData(7, 500, 971.934985, 500, 10000)]
+        [InlineData(8, 500, 0.00120241800, 500, 1e-5)]
+        public void InputsOutsideThePairsRangeAfterASolvedStateGiveRegionZero(int index, double property1, double property2, double outside1, double outside2)
+        {
+            PropertyCalculator calculator = Run(property1, property2, index, 0, 0);
+            Assert.Equal(1, calculator.region);
+
+            calculator.Property1 = outside1;
+            calculator.Property2 = outside2;
+            calculator.CallPropertyCalc();
+            Assert.Equal(0, calculator.region);
+        }
+
         [Theory]
         [InlineData(1, 2000)]
         [InlineData(1, 2700)]
         [InlineData(10, 2000)]
+        [InlineData(5, 2780)]
+        [InlineData(20, 2000)]
         public void PressureAndEnthalpyInsideTheDomeGiveTheSaturationTemperature(double p, double h)
         {
             Assert.Equal(new IAPWSIF97().SaturationTemperature(p), Run(p, h, 1, 0, 0).T, 9);
+            Assert.Equal(4, (int)new IAPWSIF97().BoundaryRangeTph(p, h, 0)[1]);
         }
 
         // IF97 Table 36 and the saturated liquid and vapour of regions 1 and 2.
@@ -162,6 +203,17 @@ namespace SteamXL.Tests
             Assert.Equal(490.73, calculator.Rho1, 490.73 * 2e-3);
             Assert.Equal(170.57, calculator.Rho2, 170.57 * 2e-3);
             Assert.Equal(0, calculator.h1);
+        }
+
+        // The Newton solver of region 4 at 20 MPa gives the pressure and the same two densities.
+        [Fact]
+        public void Region4NewtonGivesPressureAndBothDensities()
+        {
+            object[] result = new IAPWSIF97().Region4Newtonfhs(20, 0, 0, 0);
+
+            Assert.Equal(20, (double)result[0], 20 * 1e-4);
+            Assert.Equal(490.73, (double)result[1], 490.73 * 2e-3);
+            Assert.Equal(170.57, (double)result[2], 170.57 * 2e-3);
         }
 
         // IF97 Table 35; outside 273.15 K to 623.15 K (p given as 0 here) only P is set.

@@ -51,12 +51,15 @@ namespace SteamXL.Tests
         }
 
         // Properties worked out from IF97 at the point itself, each on a new calculator: region 1
-        // jtc and pr, and the fugacity p exp((g - g0)/(R T)) with g0 = R T gamma0 of region 2.
+        // jtc and pr, and the fugacity p exp((g - g0)/(R T)) with g0 = R T gamma0 of region 2
+        // (region 5: its own gamma0); region 3 and 5 g from Tables 33 and 42.
         [Theory]
         [InlineData(3, 300, 1, "jtc", -0.2201686)]
         [InlineData(3, 300, 1, "pr", 5.828076)]
         [InlineData(3, 300, 1, "f*", 0.003608216)]
         [InlineData(0.1, 500, 2, "f*", 0.0995919)]
+        [InlineData(22.2930643, 650, 3, "f*", 14.642587)]
+        [InlineData(0.5, 1500, 5, "f*", 0.499990143)]
         public void PropertyCalcNeedsNoEarlierCall(double p, double T, int region, string id, double expected)
         {
             AssertRel(expected, new PropertyCalculator().PropertyCalc(p, T, region, id, 0, 0, 0.5893), 1e-6);
@@ -112,6 +115,18 @@ namespace SteamXL.Tests
             AssertRel(v * get("alphav"), get("dvdtp"), 1e-6);
             AssertRel(1 / get("dvdpt"), get("dpdvt"), 1e-6);
             AssertRel(get("eta") / get("rho"), get("mu"), 1e-6);
+        }
+
+        // (du/dT)p = cp - 1000 p v alphav and (df/dT)p = -1000 p v alphav - s from the IF97 Table 5
+        // and 15 values at 3 MPa, 500 K and 0.0035 MPa, 300 K.
+        [Theory]
+        [InlineData(3, 500, 1, "u", 4.64988666)]
+        [InlineData(3, 500, 1, "f", -2.58633928)]
+        [InlineData(0.0035, 300, 2, "u", 1.44640140)]
+        [InlineData(0.0035, 300, 2, "f", -8.98898989)]
+        public void DerivativeAtConstantPressureOfUAndF(double p, double T, int region, string id, double expected)
+        {
+            AssertRel(expected, new IAPWSIF97().DerivativeGibbsCalc(id, "t", "p", p, T, 0, region), 1e-7);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using SteamLib;
 using Xunit;
 
@@ -61,6 +62,49 @@ namespace SteamXL.Tests
             Assert.Equal(expectedT, t, 1e-5);
         }
 
+        // IF97 Table 18: the metastable-vapour equation (eqs. 18 and 19) at (T, p) -> u, s, cp, w;
+        // cv against cp - T (dv/dT)_p^2 / -(dv/dp)_T from the metastable v by central differences.
+        [Theory]
+        [InlineData(450.0, 1.0, 2576.29461, 6.56660377, 2.76349265, 498.408101)]
+        [InlineData(440.0, 1.0, 2553.93894, 6.50218759, 2.98166443, 489.363295)]
+        [InlineData(450.0, 1.5, 2538.81758, 6.29170440, 3.62795578, 481.941819)]
+        public void Region2Metastable_MatchesTable18(double T, double p, double u, double s, double cp, double w)
+        {
+            var water = new IAPWSIF97();
+            Assert.Equal(u, water.uRegion2MetaCalc(p, T), 1e-5);
+            Assert.Equal(s, water.sRegion2MetaCalc(p, T), 1e-8);
+            Assert.Equal(cp, water.CpRegion2MetaCalc(p, T), 1e-8);
+            Assert.Equal(w, water.wRegion2MetaCalc(p, T), 1e-6);
+            double dvdT = (water.vRegion2MetaCalc(p, T + 1e-3) - water.vRegion2MetaCalc(p, T - 1e-3)) / 2e-3;
+            double dvdp = (water.vRegion2MetaCalc(p + 1e-6, T) - water.vRegion2MetaCalc(p - 1e-6, T)) / 2e-6;
+            Assert.Equal(cp + T * dvdT * dvdT / dvdp * 1000, water.CvRegion2MetaCalc(p, T), 1e-6);
+        }
+
+        // Region 2 isothermal throttling coefficient (dh/dp)_T = v (1 - T alphav), in m3/kg,
+        // against a central difference of the region 2 enthalpy (kJ/kg per MPa / 1000).
+        [Theory]
+        [InlineData(0.0035, 300.0)]
+        [InlineData(30.0, 700.0)]
+        public void Region2IsoThrottCoeff_IsTheEnthalpyPressureDerivative(double p, double T)
+        {
+            var water = new IAPWSIF97();
+            double dp = 1e-4 * p;
+            double dhdp = (water.EnthalpyRegion2Calc(p + dp, T) - water.EnthalpyRegion2Calc(p - dp, T)) / (2 * dp) / 1000;
+            Assert.Equal(dhdp, water.IsoThrottCoeffRegion2Calc(p, T), Math.Abs(dhdp) * 1e-5);
+        }
+
+        // Region 1 v -> p and v -> T searches: each call finds its own root, not the one an
+        // earlier call on the same object found.
+        [Fact]
+        public void Region1ReverseSearches_FindThisCallsRoot()
+        {
+            var water = new IAPWSIF97();
+            water.IterationPvTRegion1(water.vRegion1Calc(8, 300), 300);
+            Assert.Equal(3, water.IterationPvTRegion1(water.vRegion1Calc(3, 300), 300), 6);
+            water.IterationTvPRegion1(water.vRegion1Calc(3, 320), 3);
+            Assert.Equal(350, water.IterationTvPRegion1(water.vRegion1Calc(3, 350), 3), 6);
+        }
+
         // IF97 eqs. 20 and 21: the B2bc check point p = 100 MPa, h = 3516.004323 kJ/kg
         [Theory]
         [InlineData(100.0, 3516.004323)]
@@ -69,6 +113,14 @@ namespace SteamXL.Tests
             var water = new IAPWSIF97();
             Assert.Equal(p, water.BoundaryP2bc(p, h), 1e-6);
             Assert.Equal(h, water.Boundaryh2bc(p), 1e-6);
+        }
+
+        // IF97 Table 15: region 2 at 300 K has s = 8.52238967 at 0.0035 MPa; the Brent search over
+        // its low-pressure bracket gives that pressure back.
+        [Fact]
+        public void Region2BrentPTs_GivesBackTable15Pressure()
+        {
+            Assert.Equal(0.0035, new IAPWSIF97().Region2BrentPTs(300.0, 8.52238967), 1e-8);
         }
     }
 }

@@ -51,6 +51,15 @@ namespace SteamXL.Tests
             AssertRelative(expected, new IAPWSIF97().SaturationTemperature(pressure), 1e-8);
         }
 
+        // IAPWS R14-08 sublimation pressure in MPa at 230 K.
+        [Fact]
+        public void SublimationPressure_MatchesR14CheckValue()
+        {
+            var w = new IAPWSIF97 { T = 230 };
+            w.SublimationPressure();
+            AssertRelative(8.94735274e-6, w.Psubl, 1e-2);
+        }
+
         // IF97 B23 check: p = 16.5291643 MPa at T = 623.15 K, eqs. 5 and 6.
         [Theory]
         [InlineData("P23", 623.15, 16.5291643)]
