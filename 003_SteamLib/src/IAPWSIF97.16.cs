@@ -225,6 +225,8 @@ namespace SteamLib
             // 623.15 K and the B23 line above it.
             double t1max = 623.15;
             double t2min = 0;
+            // Region 0 comes back with T = 0, not an earlier call's T.
+            T = 0;
             if (pressure <= psat623)
             {
                 tsat = SaturationTemperature(pressure);

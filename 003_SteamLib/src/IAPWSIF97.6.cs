@@ -392,6 +392,9 @@ namespace SteamLib
             object[] d1 = new object[0]; 
             P = pressure;
             h = enthalpy;
+            // A state that matches no branch gives region 0 and T = 0, not an earlier call's.
+            Region = 0;
+            T = 0;
             // PsLeft1 and PBottom both equal the saturation pressure at 273.15 K, which is the
             // lowest pressure this method accepts. PsRight1 at 623.15 K separates region 1 from
             // region 3.
@@ -647,8 +650,8 @@ namespace SteamLib
             }
             else
             {
-                // For out-of-range pressure, only OutOfRange is set. T, Region and Rho are still
-                // returned with their previous values.
+                // For out-of-range pressure, only OutOfRange is set; T and Region stay 0, and Rho
+                // is returned with its previous value.
                 OutOfRange = 1;
             }
 

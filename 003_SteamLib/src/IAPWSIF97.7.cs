@@ -6,9 +6,11 @@ namespace SteamLib
     {
         public object[] BoundaryCheckPhs(double enthalpy, double entropy, int method)
         {
-            // Loc stays 0 when no block below matches. The caller gets 0 together with whatever P,
-            // T and Rho the fields held before the call, so it must check Loc before it uses them.
+            // Loc stays 0 when no block below matches. The caller then gets 0 with P = T = 0 and
+            // whatever Rho the field held before the call.
             int Loc = 0;
+            P = 0;
+            T = 0;
 
             // locals used (and some unused) in control flow
             double P1, P2, P3, P4, P5, P6, P7, P8, P9, P10, P11, P12, P13, P14, P15, P16, P17, P18, P19, P20, P21, P22, P23, P24, P25, P26, P27, P28, P29, P30, P31, P32, P33, P34, P35, P36, P37;

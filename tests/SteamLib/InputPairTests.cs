@@ -152,11 +152,14 @@ namespace SteamXL.Tests
         // The same calculator, first at IF97 Table 5's 3 MPa state, then outside the range: nothing
         // of the first state is kept.
         [Theory]
+        [InlineData(1, 3, 115.331273, 1, 10000)]
         [InlineData(3, 3, 112.324818, 1, 10000)]
+        [InlineData(4, 3, 0.00100215168, 1, 1e-5)]
         [InlineData(5, 500, 975.542239, 500, 10000)]
         [InlineData(6, 300, 0.392294792, 500, 30)]
         [InlineData(7, 500, 971.934985, 500, 10000)]
         [InlineData(8, 500, 0.00120241800, 500, 1e-5)]
+        [InlineData(9, 115.331273, 0.392294792, 2000, 30)]
         public void InputsOutsideThePairsRangeAfterASolvedStateGiveRegionZero(int index, double property1, double property2, double outside1, double outside2)
         {
             PropertyCalculator calculator = Run(property1, property2, index, 0, 0);
