@@ -870,13 +870,11 @@ namespace SteamLib
         public double IsoThrottCoeffRegion2Calc(double pressure, double temperature)
         {
             double v;
-            double Cp;
             double AlphaV;
             double deltaT;
 
             deltaT = 0;
             v = vRegion2Calc(pressure, temperature);
-            Cp = CpRegion2Calc(pressure, temperature);
             AlphaV = alphavRegion2Calc(pressure, temperature);
             deltaT = v * (1 - temperature * AlphaV);
             return deltaT;

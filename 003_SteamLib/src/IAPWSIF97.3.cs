@@ -174,7 +174,6 @@ namespace SteamLib
         {
             double _IsoThrottCoeff = 0;
             double _alphav = alphavRegion3Calc(1 / volume, temperature);
-            double _Cp = CpRegion3Calc(1 / volume, temperature);
 
             _IsoThrottCoeff = volume * (1 - temperature * _alphav);
             return _IsoThrottCoeff;
@@ -625,7 +624,6 @@ namespace SteamLib
             double _IsoThrottCoeff = 0;
             double _Volume = this.vRegion5Calc(pressure, temperature);
             double _alphav = this.alphavRegion5Calc(pressure, temperature);
-            double _Cp = this.CpRegion5Calc(pressure, temperature);
 
             _IsoThrottCoeff = _Volume * (1 - temperature * _alphav);
             return _IsoThrottCoeff;

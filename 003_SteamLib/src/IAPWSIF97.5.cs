@@ -493,9 +493,6 @@ namespace SteamLib
             // order of the blocks decides overlaps. For example, region 5 is tested last and wins
             // wherever it matches.
             int Region = 0;
-            double Ps1, Ps2;
-            Ps1 = SaturationPressure(273.15);
-            Ps2 = SaturationPressure(623.15);
 
             if (pressure > 0 && pressure <= 100)
             {
