@@ -15,7 +15,7 @@ namespace TallaTor
         /// Both calculators are created once per COM object and reused by every STEAMPT call made
         /// through that instance.
         /// </summary>
-        SteamLib.PropertyCalculator Calcualtor =new SteamLib.PropertyCalculator();
+        SteamLib.PropertyCalculator Calculator = new SteamLib.PropertyCalculator();
         SteamLib.IAPWSIF97 NewIAPWS97 = new SteamLib.IAPWSIF97();
         public SteamXL()
         {
@@ -27,12 +27,8 @@ namespace TallaTor
         /// </summary>
         public double STEAMPT(double pressure, double temperature, int Method, [Optional] int Maxwell, string propertyID, double lightlamda = 0.5893)
         {
-            {
-                double result=0;
-                int Region = NewIAPWS97.IAPWSIF97Calc(pressure, temperature);
-                result=Calcualtor.PropertyCalc(pressure, temperature, Region, propertyID, Method, Maxwell, lightlamda);
-                return result;
-            }
+            int Region = NewIAPWS97.IAPWSIF97Calc(pressure, temperature);
+            return Calculator.PropertyCalc(pressure, temperature, Region, propertyID, Method, Maxwell, lightlamda);
         }
 
         /// <summary>
@@ -147,7 +143,7 @@ namespace TallaTor
         /// </summary>
         private static string GetSubKeyName(Type type, string subKeyName)
         {
-            System.Text.StringBuilder s = new System.Text.StringBuilder();
+            StringBuilder s = new StringBuilder();
             s.Append(@"CLSID\{");
             s.Append(type.GUID.ToString().ToUpper());
             s.Append(@"}\");
