@@ -34,7 +34,7 @@ namespace SteamXL2007
         /// Starts at 1 to match CBNoMaxwell, which is checked by default in the designer.
         /// </summary>
         int Maxwell = 1;
-        int d;
+        int currentRow;
 
         public SteamXLUI()
         {
@@ -46,7 +46,7 @@ namespace SteamXL2007
         /// opening the selection dialog, so CurrentCell refers to that row. A click on the column
         /// header gives -1.
         /// </summary>
-        public int CurrentRow { get { return d; } set { d = value; } }
+        public int CurrentRow { get { return currentRow; } set { currentRow = value; } }
 
         public string CurrentCell
         {
