@@ -986,12 +986,12 @@ namespace SteamXL2007
         /// <summary>
         /// Copies the current inputs into static fields of PropertyCalculator and asks it for one
         /// formula per row. Because the fields are static, every value GetFormula reads must be set
-        /// here before each call. When x is non-negative, size becomes x, so only row x is handled.
-        /// For example, x = 5 handles row 5 alone, and the default 33 handles row 33 alone. Nothing
+        /// here before each call. When row is non-negative, lastRow becomes row, so only that row is
+        /// handled: 5 handles row 5 alone, and the default 33 handles row 33 alone. Nothing
         /// is written while SelColumn is 0, which it is until a selector column in the grid has
         /// been clicked.
         /// </summary>
-        public void SetFormula(int x = 33)
+        public void SetFormula(int row = 33)
         {
             SteamLib.PropertyCalculator.Index = CBInputFunction.SelectedIndex;
             // With From Cell checked, the cell address is passed instead of the number, so the
@@ -1012,9 +1012,9 @@ namespace SteamXL2007
 
             if (SelColumn == 2)
             {
-                int size = 33;
-                if (x >= 0) size = x;
-                for (int i = x; i <= size; i++)
+                int lastRow = 33;
+                if (row >= 0) lastRow = row;
+                for (int i = row; i <= lastRow; i++)
                 {
 
                     string Formula = string.Empty;
@@ -1138,10 +1138,10 @@ namespace SteamXL2007
             }
             else if (SelColumn == 5)
             {
-                int size = 33;
-                if (x >= 0) size = x;
+                int lastRow = 33;
+                if (row >= 0) lastRow = row;
 
-                for (int i = x; i <= size; i++)
+                for (int i = row; i <= lastRow; i++)
                 {
                     string Formula = string.Empty;
                     if (!(DataGridResult[6, i].Value == null || string.IsNullOrEmpty(DataGridResult[6, i].Value.ToString())))
