@@ -972,10 +972,10 @@ namespace SteamXL2007
             if (e.ColumnIndex == 5)
             {
                 SelColumn = 5;
-                SelectionDialog SelResult1 = new SelectionDialog(this);
-                SelResult1.Mode = 2;
-                SelResult1.TopMost = true;
-                SelResult1.Show();
+                SelectionDialog SelResult2 = new SelectionDialog(this);
+                SelResult2.Mode = 2;
+                SelResult2.TopMost = true;
+                SelResult2.Show();
             }
         }
 
@@ -1367,10 +1367,10 @@ namespace SteamXL2007
 
         private void BtnProperty2Cell_Click(object sender, EventArgs e)
         {
-            SelectionDialog SelProperty1 = new SelectionDialog(this);
-            SelProperty1.Mode = 1;
-            SelProperty1.TopMost = true;
-            SelProperty1.Show();
+            SelectionDialog SelProperty2 = new SelectionDialog(this);
+            SelProperty2.Mode = 1;
+            SelProperty2.TopMost = true;
+            SelProperty2.Show();
         }
 
         /// <summary>
