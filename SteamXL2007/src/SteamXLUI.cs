@@ -1268,8 +1268,8 @@ namespace SteamXL2007
         private double GetCellValue(string CellRange)
         {
             Excel.Worksheet worksheet = Globals.ThisAddIn.Application.ActiveSheet;
-            Excel.Range ActiveCell = worksheet.Range[CellRange];
-            return ActiveCell.Value;
+            Excel.Range cell = worksheet.Range[CellRange];
+            return cell.Value;
 
         }
         /// <summary>
@@ -1279,11 +1279,11 @@ namespace SteamXL2007
         private void SetCellFormula(string CellRange, string Formula)
         {
             Excel.Worksheet worksheet = Globals.ThisAddIn.Application.ActiveSheet;
-            Excel.Range ActiveCell = worksheet.Range[CellRange];
-            ActiveCell.Select();
+            Excel.Range cell = worksheet.Range[CellRange];
+            cell.Select();
             // Range.Formula takes the formula in English A1 syntax, whatever language Excel runs
             // in.
-            ActiveCell.Formula = Formula;
+            cell.Formula = Formula;
         }
 
         /// <summary>
