@@ -113,7 +113,7 @@ namespace SteamXL2007
                 {
                     int Digits = Convert.ToInt32(NumericNoOfDigits.Value);
                     int index = CBInputFunction.SelectedIndex;
-                    double lamdaOfLight=0;
+                    double wavelength=0;
                     // Empty when "User Defined" is chosen and nothing has been typed, in which
                     // case 0 is passed as the wavelength.
                     if (TBLightLamda.Text != string.Empty)
@@ -121,7 +121,7 @@ namespace SteamXL2007
                         // The presets at index 1 and 3 carry a trailing space, which double.Parse
                         // accepts because its default style allows white space around the number.
                         // The decimal point is a dot, whatever the locale, as in the presets.
-                        lamdaOfLight = double.Parse(TBLightLamda.Text, CultureInfo.InvariantCulture);
+                        wavelength = double.Parse(TBLightLamda.Text, CultureInfo.InvariantCulture);
                     }
 
                     // Cell values are read now from the active sheet and replace whatever
@@ -143,7 +143,7 @@ namespace SteamXL2007
                     NewPropertyCalc.index = index;
                     NewPropertyCalc.Method = Method;
                     NewPropertyCalc.Maxwell = Maxwell;
-                    NewPropertyCalc.lightlamda = lamdaOfLight;
+                    NewPropertyCalc.lightlamda = wavelength;
 
 
                     // Between 0 and 15, the range of NumericNoOfDigits in the designer.
