@@ -111,7 +111,6 @@ namespace SteamXL2007
                 // parsed here. Property1 and Property2 already hold the values parsed on Leave.
                 if ((TBProperty1.Text != string.Empty || TxtPty1Cell.Text != string.Empty) && (TBProperty2.Text != string.Empty || TxtPty2Cell.Text != string.Empty))
                 {
-                    int Digits = Convert.ToInt32(NumericNoOfDigits.Value);
                     int index = CBInputFunction.SelectedIndex;
                     double wavelength=0;
                     // Empty when "User Defined" is chosen and nothing has been typed, in which
@@ -280,7 +279,7 @@ namespace SteamXL2007
                                 // empties any cell addresses.
                                 DataGridResult.Rows.Clear();
                                 DataGridInit();
-                                DialogResult mbresult = MessageBox.Show("The Input values are Out of Range of Validity of IAPWS-IF97. Please check the input values!", "Range of Validity of IAPWS-IF97", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                MessageBox.Show("The Input values are Out of Range of Validity of IAPWS-IF97. Please check the input values!", "Range of Validity of IAPWS-IF97", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 break;
                         }
 
@@ -289,7 +288,7 @@ namespace SteamXL2007
                 }
                 else
                 {
-                    DialogResult mbresult = MessageBox.Show("Please Enter the Input Values or Select cells for Input Values", "Enter Input Values", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Please Enter the Input Values or Select cells for Input Values", "Enter Input Values", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
             }
@@ -341,7 +340,7 @@ namespace SteamXL2007
                 }
                 else
                 {
-                    DialogResult mbresult = MessageBox.Show("Please Enter the Input Values or Select cells for Input Values", "Enter Input Values", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Please Enter the Input Values or Select cells for Input Values", "Enter Input Values", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else if (CBInputFunction.SelectedIndex == 1 || CBInputFunction.SelectedIndex == 2 || CBInputFunction.SelectedIndex == 3 || CBInputFunction.SelectedIndex == 4 || CBInputFunction.SelectedIndex == 5 || CBInputFunction.SelectedIndex == 6 || CBInputFunction.SelectedIndex == 7 || CBInputFunction.SelectedIndex == 8 || CBInputFunction.SelectedIndex == 9 || CBInputFunction.SelectedIndex == 12 || CBInputFunction.SelectedIndex == 13 )
@@ -391,7 +390,7 @@ namespace SteamXL2007
                 }
                 else
                 {
-                    DialogResult mbresult = MessageBox.Show("Please Enter the Input Values or Select cells for Input Values", "Enter Input Values", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Please Enter the Input Values or Select cells for Input Values", "Enter Input Values", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -1492,8 +1491,6 @@ namespace SteamXL2007
         /// </summary>
         private void TxtPty1Cell_TextChanged(object sender, EventArgs e)
         {
-            double Pmin = NewIAPWS97.SaturationPressure(273.15);
-            double Pmax = NewIAPWS97.SaturationPressure(623.15);
             if (CBInputFunction.SelectedIndex == 0)
             {
                 if (TxtPty1Cell.Text != string.Empty && TxtPty2Cell.Text != string.Empty)
@@ -1534,8 +1531,6 @@ namespace SteamXL2007
         private void TxtPty2Cell_TextChanged(object sender, EventArgs e)
         {
 
-            double Pmin = NewIAPWS97.SaturationPressure(273.15);
-            double Pmax = NewIAPWS97.SaturationPressure(623.15);
             if (CBInputFunction.SelectedIndex == 0)
             {
                 if (TxtPty1Cell.Text != string.Empty && TxtPty2Cell.Text != string.Empty)
