@@ -103,9 +103,9 @@ namespace SteamXL2007
         /// </summary>
         private void BtnCompute_Click(object sender, EventArgs e)
         {
-            // In effect this block runs only for index 0. Indexes 10 and 11 are handled by the
+            // This block runs only for index 0. Indexes 10 and 11 are handled by the
             // block further down.
-            if (CBInputFunction.SelectedIndex == 0 && CBInputFunction.SelectedIndex != 10 && CBInputFunction.SelectedIndex != 11)
+            if (CBInputFunction.SelectedIndex == 0)
             {
                 // Each input needs either typed text or a cell address. The typed text is not
                 // parsed here. Property1 and Property2 already hold the values parsed on Leave.
@@ -1317,7 +1317,7 @@ namespace SteamXL2007
         private void TBProperty1_Leave(object sender, EventArgs e)
         {
             double value;
-            if (!((CbPty1Cell.Checked) || !double.TryParse(TBProperty1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value)))
+            if (!CbPty1Cell.Checked && double.TryParse(TBProperty1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
             {
                 Property1 = value;
             }
@@ -1326,7 +1326,7 @@ namespace SteamXL2007
         private void TBProperty2_Leave(object sender, EventArgs e)
         {
             double value;
-            if (!((CbPty2Cell.Checked) || !double.TryParse(TBProperty2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value)))
+            if (!CbPty2Cell.Checked && double.TryParse(TBProperty2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
             {
                 Property2 = value;
             }
