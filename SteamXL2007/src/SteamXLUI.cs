@@ -821,7 +821,7 @@ namespace SteamXL2007
                 double pressure;
                 if (double.TryParse(TBProperty1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out pressure))
                 {
-                    if (pressure > Pmax && pressure <= 22.064)
+                    if (pressure > Pmax && pressure <= NewIAPWS97.Pc)
                     {
                         GBMaxwell.Enabled = true;
                     }
@@ -840,7 +840,7 @@ namespace SteamXL2007
                     // The temperature counterpart of the pressure check: the group is enabled
                     // above 623.15 K up to 647.096 K, the critical temperature, and disabled from
                     // 273.15 K to 623.15 K.
-                    if (temperature > 623.15 && temperature <= 647.096)
+                    if (temperature > 623.15 && temperature <= SteamLib.IAPWSIF97.Tc)
                     {
                         GBMaxwell.Enabled = true;
                     }
