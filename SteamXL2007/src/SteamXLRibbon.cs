@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Office.Tools.Ribbon;
-using SteamXL2007.UI;
 
 namespace SteamXL2007
 {

@@ -1,6 +1,4 @@
 using System;
-using System.Data;
-using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
