@@ -103,8 +103,7 @@ namespace SteamLib
             double Tow;
 
             Enthalpy = 0;
-            // 1386 is written out here, while the other Region 1 methods use Eqn7T_ for Tow.
-            Tow = 1386 / temperature;
+            Tow = Eqn7T_ / temperature;
             GammaTow = fnRegion1GammaTow(pressure, temperature);
             Enthalpy = GammaTow * Tow * R * temperature;
             return Enthalpy;
@@ -241,9 +240,7 @@ namespace SteamLib
             double GammaPiPi;
             double result;
 
-            // 16.53 is written directly here instead of Eqn7P_, which the other Pi calculations
-            // use.
-            Pi = pressure / 16.53;
+            Pi = pressure / Eqn7P_;
             GammaPi = fnRegion1GammaPi(pressure, temperature);
             GammaPiPi = fnRegion1GammaPiPi(pressure, temperature);
             // The leading minus makes kT positive, since GammaPiPi is negative for the liquid.

@@ -892,8 +892,7 @@ namespace SteamLib
         {
             double Gamma_r_piTow = 0;
             double _Pi = pressure / Eqn16P_;
-            // Uses 540 directly for the reduced temperature instead of the Eqn16T_ field.
-            double _Tow = 540 / temperature;
+            double _Tow = Eqn16T_ / temperature;
 
             for (int i = 0; i < 43; i++)
             {
