@@ -249,12 +249,12 @@ namespace SteamLib
         }
 
         // Calculate Gibbs Free Energy in Region 1
-        public double GibbsFreeRegion1Calc(double pressure, double temprature)
+        public double GibbsFreeRegion1Calc(double pressure, double temperature)
         {
             // This overwrites the shared P, T, h and s fields; any caller relying on them after
             // this call sees this point's values.
             P = pressure;
-            T = temprature;
+            T = temperature;
 
             h = EnthalpyRegion1Calc(P, T);
             s = sRegion1Calc(P, T);
@@ -508,7 +508,7 @@ namespace SteamLib
             fx = Pi * (GammaPi0 + GammaPir) - vol * P * 1000 / (R * T);
             return fx;
         }
-        // Calculation of temprature given P and v reverse
+        // Calculation of temperature given P and v reverse
         public double IterationTvPRegion1(double volume, double P)
         {
             double pressure = P;

@@ -1074,7 +1074,7 @@ namespace SteamLib
         }
         #endregion
 
-        #region Peudosubli
+        #region Sublimation pressure
         public void SublimationPressure()
         {
             // Reduced temperature is T over the triple-point temperature 273.16 K.

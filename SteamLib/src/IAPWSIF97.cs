@@ -155,7 +155,7 @@ namespace SteamLib
 
 		public double s2_;
 
-		public double htempRigh2;
+		public double htempRight2;
 
 		public double hLeft;
 
