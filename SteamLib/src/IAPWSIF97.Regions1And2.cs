@@ -267,16 +267,14 @@ namespace SteamLib
         {
             double Entropy;
             double GammaTow;
-            double GammaPi;
+            double Gamma;
             double Tow;
 
             Entropy = 0;
             Tow = Eqn7T_ / temperature;
             GammaTow = fnRegion1GammaTow(pressure, temperature);
-            // Despite the name, this holds Gamma, the dimensionless Gibbs value, not its pressure
-            // derivative.
-            GammaPi = fnRegion1Gamma(pressure, temperature);
-            Entropy = ((Tow * GammaTow) - GammaPi) * R;
+            Gamma = fnRegion1Gamma(pressure, temperature);
+            Entropy = ((Tow * GammaTow) - Gamma) * R;
             return Entropy;
         }
 
@@ -797,11 +795,9 @@ namespace SteamLib
             double Gamma0, Gammar;
 
             Gibbsfre = 0;
-            // The names are swapped: Gamma0 holds the residual value and Gammar the ideal one.
-            // Their sum is the same either way.
-            Gamma0 = fnRegion2Gammar(pressure, temperature);
-            Gammar = fnRegion2Gamma0(pressure, temperature);
-            Gibbsfre = (Gamma0 + Gammar) * R * temperature;
+            Gammar = fnRegion2Gammar(pressure, temperature);
+            Gamma0 = fnRegion2Gamma0(pressure, temperature);
+            Gibbsfre = (Gammar + Gamma0) * R * temperature;
             return Gibbsfre;
         }
 

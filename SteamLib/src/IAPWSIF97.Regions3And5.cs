@@ -28,11 +28,11 @@ namespace SteamLib
 
             double _Delta = density / this.Rhoc;
             double _Tow = Tc / temperature;
-            double fnRegion3PhiTowTow = this.fnRegion3PhiTowTow(density, temperature);
+            double PhiTowTow = this.fnRegion3PhiTowTow(density, temperature);
 
             // Cv needs only the second temperature derivative, so it is the first term of the Cp
             // expression above.
-            _Cv = _Tow * _Tow * -1 * fnRegion3PhiTowTow * this.R;
+            _Cv = _Tow * _Tow * -1 * PhiTowTow * this.R;
 
             return _Cv;
         }
@@ -255,11 +255,11 @@ namespace SteamLib
         public double dPdv_TRegion3Calc(double pressure, double temperature)
         {
             double _dPdv = 0;
-            double _dvdP = this.vRegion2Calc(pressure, temperature);
+            double _v = this.vRegion2Calc(pressure, temperature);
             double _kT = kTRegion2Calc(pressure, temperature);
 
             // Isothermal dp/dv = -1/(v*kT), from v and kT of region 2.
-            _dPdv = -1 / (_dvdP * _kT);
+            _dPdv = -1 / (_v * _kT);
 
             return _dPdv;
         }
@@ -272,10 +272,10 @@ namespace SteamLib
         {
             double _denave = 0;
             double _funcPhiDelta = 0;
-            double _temp = 0;
+            double _funcPhiDeltaDerivative = 0;
 
             double Delta = denapprox / Rhoc;
-            double deltaDelta = 0;
+            double nextDelta = 0;
             double _Tow = Tc / temperature;
 
             // Starts from the caller's approximate density; a poor start near the saturation dome
@@ -289,25 +289,25 @@ namespace SteamLib
                 _funcPhiDelta = pressure * 1000 * _Tow / (Delta * Rhoc * this.R * Tc) - Delta * PhiDelta;
                 // Derivative of the residual with respect to Delta; the step below is Delta minus
                 // residual over this derivative.
-                _temp = -pressure * 1000 * _Tow / (Delta * Delta * Rhoc * this.R * Tc) - (Delta * PhiDeltaDelta + PhiDelta);
-                deltaDelta = Delta - _funcPhiDelta / _temp;
+                _funcPhiDeltaDerivative = -pressure * 1000 * _Tow / (Delta * Delta * Rhoc * this.R * Tc) - (Delta * PhiDeltaDelta + PhiDelta);
+                nextDelta = Delta - _funcPhiDelta / _funcPhiDeltaDerivative;
 
                 // A negative step would give a non-physical density, so the iterate is pushed to a
                 // density of 700 kg/m3 instead, and the next pass starts from there.
-                if (deltaDelta < 0)
-                    deltaDelta = 700 / Rhoc;
+                if (nextDelta < 0)
+                    nextDelta = 700 / Rhoc;
 
                 // Stops once the Newton step is below 1E-13; if 80000 passes go by without that,
                 // the last step is returned unconverged.
-                if (Math.Abs(_funcPhiDelta / _temp) < 1E-13)
+                if (Math.Abs(_funcPhiDelta / _funcPhiDeltaDerivative) < 1E-13)
                     break;
 
-                Delta = deltaDelta;
+                Delta = nextDelta;
             }
 
             // Returns the last computed step, not Delta, so the result is one Newton update past
             // the value the final derivatives were taken at.
-            return deltaDelta * Rhoc;
+            return nextDelta * Rhoc;
         }
 
         #endregion
@@ -451,13 +451,11 @@ namespace SteamLib
             double _Tow = this.Eqn32T_ / temperature;
             double _Gamma_r_Tow = this.fnRegion5GammaTowr(pressure, temperature);
             double _Gamma_0_Tow = this.fnRegion5GammaTow0(pressure, temperature);
-            // Local names are swapped: _Gamma_r_Pi holds the ideal-gas 1/Pi and _Gamma_0_Pi the
-            // residual term; the sum is unchanged.
-            double _Gamma_r_Pi = 1 / _Pi;
-            double _Gamma_0_Pi = this.fnRegion5GammaPir(pressure, temperature);
+            double _Gamma_0_Pi = 1 / _Pi;
+            double _Gamma_r_Pi = this.fnRegion5GammaPir(pressure, temperature);
             // u = (Tau*Gamma_Tau - Pi*Gamma_Pi)*R*T, using the sum of both parts in each
             // derivative.
-            _u = (_Tow * (_Gamma_0_Tow + _Gamma_r_Tow) - _Pi * (_Gamma_r_Pi + _Gamma_0_Pi)) * this.R * temperature;
+            _u = (_Tow * (_Gamma_0_Tow + _Gamma_r_Tow) - _Pi * (_Gamma_0_Pi + _Gamma_r_Pi)) * this.R * temperature;
             return _u;
         }
 
@@ -543,11 +541,11 @@ namespace SteamLib
         }
         public double alphapRegion5Calc(double pressure, double temperature)
         {
-            double _alphap = this.alphavRegion5Calc(pressure, temperature);
+            double _alphav = this.alphavRegion5Calc(pressure, temperature);
             double _kT = this.kTRegion5Calc(pressure, temperature);
 
             // alphap = alphav/(kT*p), both 1/K and 1/MPa inputs giving 1/K.
-            double _alphapBeta = _alphap / (_kT * pressure);
+            double _alphapBeta = _alphav / (_kT * pressure);
             return _alphapBeta;
         }
         public double kTRegion5Calc(double pressure, double temperature)
@@ -690,10 +688,10 @@ namespace SteamLib
         public double dPdv_TRegion5Calc(double pressure, double temperature)
         {
             double _dPdv = 0;
-            double _dvdP = this.vRegion5Calc(pressure, temperature);
+            double _v = this.vRegion5Calc(pressure, temperature);
             double _kT = this.kTRegion5Calc(pressure, temperature);
 
-            _dPdv = -1 / (_dvdP * _kT);
+            _dPdv = -1 / (_v * _kT);
 
             return _dPdv;
         }
