@@ -406,10 +406,10 @@ namespace SteamLib
             this.IsenExp = this.IsentropicExpRegion5Calc(this.v, this.P, this.T);
             this.deltaT = this.IsoThrottCoeffRegion5Calc(this.P, this.T);
             // Transport properties take density as 1/v; v must be nonzero.
-            this.Pr = this.PrandtlNoRegion5Calc(1 / Convert.ToDouble(this.v), this.P, this.T);
-            this.ThermDiff = this.ThermDiffRegion5Calc(1 / Convert.ToDouble(this.v), this.P, this.T);
-            this.Eta = this.DynamicViscosityCalc(1 / Convert.ToDouble(this.v), this.T);
-            this.KinVis = this.KinVisRegion5Calc(1 / Convert.ToDouble(this.v), this.T);
+            this.Pr = this.PrandtlNoRegion5Calc(1 / this.v, this.P, this.T);
+            this.ThermDiff = this.ThermDiffRegion5Calc(1 / this.v, this.P, this.T);
+            this.Eta = this.DynamicViscosityCalc(1 / this.v, this.T);
+            this.KinVis = this.KinVisRegion5Calc(1 / this.v, this.T);
 
             // Region 5 is always reported as superheated vapor.
             this.Phase = "Superheated Vapor";
