@@ -507,9 +507,8 @@ namespace SteamLib
             return fx;
         }
         // Calculation of temperature given P and v reverse
-        public double IterationTvPRegion1(double volume, double P)
+        public double IterationTvPRegion1(double volume, double pressure)
         {
-            double pressure = P;
             Piterate = 0;
             // Tries starting temperatures 273.15 + i K for i up to 999, each with a unit-wide
             // secant pair.
@@ -605,9 +604,6 @@ namespace SteamLib
         // Public function to call Region 2 Functions
         public void Region2Calc(double pressure, double temperature)
         {
-            // Define object for Region 2 Meta Stable point
-            var myobject = new IAPWS95();
-
             P = pressure;
             T = temperature;
             h = EnthalpyRegion2Calc(P, T);

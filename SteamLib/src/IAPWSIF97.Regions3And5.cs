@@ -270,7 +270,6 @@ namespace SteamLib
         #region 改进的密度计算方法
         public double Region3DensityCalc(double pressure, double temperature, double denapprox)
         {
-            double _denave = 0;
             double _funcPhiDelta = 0;
             double _funcPhiDeltaDerivative = 0;
 
