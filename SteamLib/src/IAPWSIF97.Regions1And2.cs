@@ -655,12 +655,10 @@ namespace SteamLib
         {
             double vol;
             double Pi;
-            double Tow;
             double GammaPi0, GammaPir;
 
             vol = 0;
             Pi = pressure / Eqn16P_;
-            Tow = Eqn16T_ / temperature;
             // The ideal-gas part of the derivative is just 1/Pi, so a zero pressure gives
             // infinity.
             GammaPi0 = 1 / Pi;
@@ -672,7 +670,6 @@ namespace SteamLib
         // Calculate Entropy in Region 2
         public double sRegion2Calc(double pressure, double temperature)
         {
-            double Pi = pressure / Eqn16P_;
             double Tow = Eqn16T_ / temperature;
             double GammaTow0 = fnRegion2GammaTow0(temperature);
             double GammaTowr = fnRegion2GammaTowr(pressure, temperature);
@@ -703,7 +700,6 @@ namespace SteamLib
         public double CpRegion2Calc(double pressure, double temperature)
         {
             double Cp = 0;
-            double Pi = pressure / Eqn16P_;
             double Tow = Eqn16T_ / temperature;
             double GammaTowTow0 = fnRegion2GammaTowTow0(temperature);
             double GammaTowTowr = fnRegion2GammaTowTowr(pressure, temperature);
@@ -776,7 +772,6 @@ namespace SteamLib
         public double kTRegion2Calc(double pressure, double temperature)
         {
             double Pi = pressure / Eqn16P_;
-            double Tow = Eqn16T_ / temperature;
             double GammaPir = fnRegion2GammaPir(pressure, temperature);
             double GammaPiPir = fnRegion2GammaPiPir(pressure, temperature);
             double result = 0;
@@ -831,7 +826,6 @@ namespace SteamLib
         public double IsoJouleThomCoeffRegion2Calc(double pressure, double temperature)
         {
             double IsoJouleThomsCoeff;
-            double Pi = pressure / Eqn16P_;
             double Tow = Eqn16T_ / temperature;
             double GammaTowTow0 = fnRegion2GammaTowTow0(temperature);
             double GammaTowTowr = fnRegion2GammaTowTowr(pressure, temperature);
@@ -1060,13 +1054,11 @@ namespace SteamLib
         {
             double volume;
             double Pi;
-            double Tow;
             double GammaPi0;
             double GammaPir;
 
             volume = 0;
             Pi = pressure / Eqn16P_;
-            Tow = Eqn16T_ / temperature;
             GammaPi0 = fnRegion2MetaGammaPi0(pressure, temperature);
             GammaPir = fnRegion2MetaGammaPir(pressure, temperature);
             volume = Pi * (GammaPi0 + GammaPir) * R * 1000 * temperature / (pressure * 1E+6);
@@ -1193,11 +1185,9 @@ namespace SteamLib
             double Entropy;
             double Phi;
             double PhiTow;
-            double Delta;
             double Tow;
 
             Entropy = 0;
-            Delta = density / Rhoc;
             Tow = Tc / temperature;
             Phi = fnRegion3Phi(density, temperature);
             PhiTow = fnRegion3PhiTow(density, temperature);
@@ -1209,11 +1199,9 @@ namespace SteamLib
         public double PRegion3Calc(double density, double temperature)
         {
             double Delta;
-            double Tow;
             double PhiDelta;
 
             Delta = density / Rhoc;
-            Tow = Tc / temperature;
             PhiDelta = fnRegion3PhiDelta(density, temperature);
             // Dividing by 1000 turns kPa into MPa when Rho is in kg/m3 and R is in kJ/(kg K).
             p = Delta * PhiDelta * density * R * temperature / 1000;
@@ -1224,15 +1212,12 @@ namespace SteamLib
         public double uRegion3Calc(double density, double temperature)
         {
             double u;
-            double Delta;
             double Tow;
             double PhiTow;
 
             u = 0;
-            Delta = density / Rhoc;
             Tow = Tc / temperature;
             PhiTow = fnRegion3PhiTow(density, temperature);
-            // The Delta computed above is unused; u needs only Tow * PhiTow.
             u = Tow * PhiTow * R * temperature;
             return u;
         }

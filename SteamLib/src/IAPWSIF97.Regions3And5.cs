@@ -26,7 +26,6 @@ namespace SteamLib
         {
             double _Cv = 0;
 
-            double _Delta = density / this.Rhoc;
             double _Tow = Tc / temperature;
             double PhiTowTow = this.fnRegion3PhiTowTow(density, temperature);
 
@@ -71,7 +70,6 @@ namespace SteamLib
         {
             double _kT = 0;
             double _Delta = density / this.Rhoc;
-            double _Tow = Tc / temperature;
             double PhiDelta = this.fnRegion3PhiDelta(density, temperature);
             double PhiDeltaDelta = this.fnRegion3PhiDeltaDelta(density, temperature);
             // Isothermal compressibility in 1/MPa; the trailing 1000 converts from 1/kPa because
@@ -83,7 +81,6 @@ namespace SteamLib
         public double alphapRegion3Calc(double density, double temperature)
         {
             double _alphap = 0;
-            double _Delta = density / this.Rhoc;
             double _Tow = Tc / temperature;
             double PhiDelta = this.fnRegion3PhiDelta(density, temperature);
             double PhiDeltaTow = this.fnRegion3PhiDeltaTow(density, temperature);
@@ -96,7 +93,6 @@ namespace SteamLib
         {
             double _betap = 0;
             double _Delta = density / this.Rhoc;
-            double _Tow = Tc / temperature;
             double PhiDelta = this.fnRegion3PhiDelta(density, temperature);
             double PhiDeltaDelta = this.fnRegion3PhiDeltaDelta(density, temperature);
 
@@ -142,8 +138,6 @@ namespace SteamLib
         public double IsoJouleThomCoeffRegion3Calc(double density, double temperature)
         {
             double _IsoJouleThomCoeff = 0;
-            double _Delta = density / this.Rhoc;
-            double _Tow = Tc / temperature;
             double _PhiDelta = this.fnRegion3PhiDelta(density, temperature);
             double _PhiTowTow = this.fnRegion3PhiTowTow(density, temperature);
             double _PhiDeltaTow = this.fnRegion3PhiDeltaTow(density, temperature);
@@ -433,7 +427,6 @@ namespace SteamLib
         {
             double _Enthalpy = 0;
 
-            double _Pi = pressure / this.Eqn32P_;
             double _Tow = this.Eqn32T_ / temperature;
 
             double _Gamma_r_Tow = fnRegion5GammaTowr(pressure, temperature);
@@ -461,7 +454,6 @@ namespace SteamLib
         public double sRegion5Calc(double pressure, double temperature)
         {
             double _Entropy = 0;
-            double _Pi = pressure / this.Eqn32P_;
             double _Tow = this.Eqn32T_ / temperature;
 
             double _Gamma_r_Tow = this.fnRegion5GammaTowr(pressure, temperature);
@@ -476,7 +468,6 @@ namespace SteamLib
         public double CpRegion5Calc(double pressure, double temperature)
         {
             double _Cp = 0;
-            double _Pi = pressure / this.Eqn32P_;
             double _Tow = this.Eqn32T_ / temperature;
 
             double _Gamma_0_TowTow = this.fnRegion5GammaTowTow0(pressure, temperature);
@@ -551,7 +542,6 @@ namespace SteamLib
         {
             double _kT = 0;
             double _Pi = pressure / this.Eqn32P_;
-            double _Tow = this.Eqn32T_ / temperature;
             double _Gamma_r_Pi = this.fnRegion5GammaPir(pressure, temperature);
             double _Gamma_r_PiPi = this.fnRegion5GammaPiPir(pressure, temperature);
 
@@ -595,7 +585,6 @@ namespace SteamLib
         public double IsoJouleThomCoeffRegion5Calc(double pressure, double temperature)
         {
             double _IsoJouleThomCoeff = 0;
-            double _Pi = pressure / this.Eqn32P_;
             double _Tow = this.Eqn32T_ / temperature;
             double _Gamma_0_TowTow = this.fnRegion5GammaTowTow0(pressure, temperature);
             double _Gamma_r_TowTow = this.fnRegion5GammaTowTowr(pressure, temperature);
