@@ -40,11 +40,8 @@ namespace SteamLib
         #region "Forward Calculations"
         private double PiReg1Calc(double pressure, double temperature)
         {
-            double Pi;
-            Pi = 0;
             // The temperature argument is not used; Pi depends on pressure alone.
-            Pi = pressure / Eqn7P_;
-            return Pi;
+            return pressure / Eqn7P_;
         }
         // Region 1 calculations
         public void Region1Calc(double pressure, double temperature)
@@ -782,60 +779,48 @@ namespace SteamLib
         // Calculate Gibbs Free Energy in Region 2
         public double GibbsFreeRegion2Calc(double pressure, double temperature)
         {
-            double Gibbsfre;
             double Gamma0, Gammar;
 
-            Gibbsfre = 0;
             Gammar = fnRegion2Gammar(pressure, temperature);
             Gamma0 = fnRegion2Gamma0(pressure, temperature);
-            Gibbsfre = (Gammar + Gamma0) * R * temperature;
-            return Gibbsfre;
+            return (Gammar + Gamma0) * R * temperature;
         }
 
         // Calculate Helm Free energy in region 2
         public double HelmEnergyRegion2Calc(double pressure, double temperature)
         {
-            double HelmFreeNrg;
             double u;
             double s;
 
-            HelmFreeNrg = 0;
             u = uRegion2Calc(pressure, temperature);
             s = sRegion2Calc(pressure, temperature);
-            HelmFreeNrg = u - temperature * s;
-            return HelmFreeNrg;
+            return u - temperature * s;
         }
 
         // Calculate Joule Thompson Coefficient in Region 2
         public double JouleThomCoeffRegion2Calc(double pressure, double temperature)
         {
-            double JouleThomsCoeff;
             double v;
             double alphav;
             double Cp;
 
-            JouleThomsCoeff = 0;
             v = vRegion2Calc(pressure, temperature);
             alphav = alphavRegion2Calc(pressure, temperature);
             Cp = CpRegion2Calc(pressure, temperature);
-            JouleThomsCoeff = (v * (1 - temperature * alphav)) * -1 * 1000 / Cp;
-            return JouleThomsCoeff;
+            return (v * (1 - temperature * alphav)) * -1 * 1000 / Cp;
         }
 
         // Calculate Isothalp Joule Thomson Coeff in Region 2
         public double IsoJouleThomCoeffRegion2Calc(double pressure, double temperature)
         {
-            double IsoJouleThomsCoeff;
             double Tow = Eqn16T_ / temperature;
             double GammaTowTow0 = fnRegion2GammaTowTow0(temperature);
             double GammaTowTowr = fnRegion2GammaTowTowr(pressure, temperature);
 
-            IsoJouleThomsCoeff = 0;
             Cp = (Tow * Tow * (GammaTowTow0 + GammaTowTowr)) * -1 * R;
             // Uses the shared JouleThomCoeff field, which Region2Calc sets on the line before this
             // call. It also writes the shared Cp field.
-            IsoJouleThomsCoeff = JouleThomCoeff * Cp * -1;
-            return IsoJouleThomsCoeff;
+            return JouleThomCoeff * Cp * -1;
         }
 
         // Calculate Isentropic Exponent in Region 2

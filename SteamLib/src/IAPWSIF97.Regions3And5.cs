@@ -535,8 +535,7 @@ namespace SteamLib
             double _kT = this.kTRegion5Calc(pressure, temperature);
 
             // alphap = alphav/(kT*p), both 1/K and 1/MPa inputs giving 1/K.
-            double _alphapBeta = _alphav / (_kT * pressure);
-            return _alphapBeta;
+            return _alphav / (_kT * pressure);
         }
         public double kTRegion5Calc(double pressure, double temperature)
         {
@@ -921,7 +920,6 @@ namespace SteamLib
             double _Pi = pressure / Eqn16P_;
             double _Tow = Eqn16T_ / temperature;
             double Temp1 = 0;
-            double MtGamma0 = 0;
 
             for (int i = 0; i < 9; i++)
             {
@@ -930,23 +928,19 @@ namespace SteamLib
                 Temp1 = Temp1 + Table10n0MetaArray[i] * Math.Pow(_Tow, Table10J0Array[i]);
             }
 
-            MtGamma0 = Math.Log(_Pi) + Temp1;
-            return MtGamma0;
+            return Math.Log(_Pi) + Temp1;
         }
 
         public double fnRegion2MetaGammaPi0(double pressure, double temperature)
         {
             double _Pi = pressure / Eqn16P_;
             // Ideal-gas Pi derivatives are analytic: 1/Pi and -1/Pi^2, independent of temperature.
-            double MtGammaPi0 = 1 / _Pi;
-            return MtGammaPi0;
+            return 1 / _Pi;
         }
         public double fnRegion2MetaGammaPiPi0(double pressure, double temperature)
         {
-            double MtGammaPiPi0 = 0;
             double _Pi = pressure / Eqn16P_;
-            MtGammaPiPi0 = -1 / (_Pi * _Pi);
-            return MtGammaPiPi0;
+            return -1 / (_Pi * _Pi);
         }
         public double fnRegion2MetaGammaTow0(double pressure, double temperature)
         {
