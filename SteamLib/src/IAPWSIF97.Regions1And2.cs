@@ -11,8 +11,8 @@ namespace SteamLib
             // True only when the point falls in one of two boxes: 273.15 to 1073.15 K up to 100
             // MPa, or above 1073.15 up to 2273.15 K up to 50 MPa. The lower pressure bound is the
             // saturation pressure at 273.15 K, so it is computed on every call.
-            bool FrRegion;
-            FrRegion = false;
+            bool inRange;
+            inRange = false;
             var Psat = SaturationPressure(273.15);
             // Uses the non-short-circuit & on bools, so both comparisons always run; the result is
             // the same as with &&.
@@ -20,7 +20,7 @@ namespace SteamLib
             {
                 if (temperature >= 273.15 & temperature <= 1073.15)
                 {
-                    FrRegion = true;
+                    inRange = true;
                 }
             }
 
@@ -30,11 +30,11 @@ namespace SteamLib
             {
                 if (temperature > 1073.15 & temperature <= 2273.15)
                 {
-                    FrRegion = true;
+                    inRange = true;
                 }
             }
 
-            return FrRegion;
+            return inRange;
         }
         #endregion
         #region "Forward Calculations"
