@@ -1,7 +1,5 @@
 using System;
 
-using SteamLib;
-
 namespace SteamLib
 {
     public partial class IAPWSIF97
