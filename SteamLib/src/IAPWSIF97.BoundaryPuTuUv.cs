@@ -29,7 +29,7 @@ namespace SteamLib
             double R2Psat = uRegion2Calc(pressure, SaturationTemperature(pressure));
             // The energy at 322 kg/m3 and 647.096 K (the critical point in IF97) splits region 3
             // into a liquid-like side below it and a vapour-like side above it.
-            double RUniv = uRegion3Calc(322, 647.096);
+            double RUniv = uRegion3Calc(Rhoc, Tc);
             double BoundaryValue = -1;
             object[] R3TPu = new object[0];
 
@@ -74,7 +74,7 @@ namespace SteamLib
                 }
 
                 //If between region 1 and region 3 where Tsat is > 623.15
-                if (pressure >= 22.064 && pressure <= 100)
+                if (pressure >= Pc && pressure <= 100)
                 {
                     if (intenergy >= R1Psat623 && intenergy <= R2Psat863)
                     {
@@ -88,7 +88,7 @@ namespace SteamLib
                 }
 
                 //If between region 1 and region 3 where Tsat < 623.15
-                if (pressure < 22.064 && pressure > NewPsat623)
+                if (pressure < Pc && pressure > NewPsat623)
                 {
                     //Add in the value at the limit of line, it depends can use either sat > or <
                     double RUniPsat16 = uRegion3Calc(Region3SaturationLiqCalcSatP(pressure), SaturationTemperature(pressure));
@@ -152,7 +152,7 @@ namespace SteamLib
             double Tguessold = 0;
             
             //Calculate value of Pi
-            Pi = pressure / 16.53;
+            Pi = pressure / Eqn7P_;
 
             //Determine values for Gamma etc.
             double Fn = 0;
@@ -161,16 +161,16 @@ namespace SteamLib
             //Run newton iteration to solve for T with intenergy
             for (int i = 0; i < 80000; i++)
             {
-                GammaPi = fnRegion1GammaPi(pressure, 1386 / Tguess);
-                GammaTow = fnRegion1GammaTow(pressure, 1386 / Tguess);
-                GammaTowTow = fnRegion1GammaTowTow(pressure, 1386 / Tguess);
-                GammaPiTow = fnRegion1GammaPiTow(pressure, 1386 / Tguess);
+                GammaPi = fnRegion1GammaPi(pressure, Eqn7T_ / Tguess);
+                GammaTow = fnRegion1GammaTow(pressure, Eqn7T_ / Tguess);
+                GammaTowTow = fnRegion1GammaTowTow(pressure, Eqn7T_ / Tguess);
+                GammaPiTow = fnRegion1GammaPiTow(pressure, Eqn7T_ / Tguess);
 
                 // Fn is u/(RT) - (tau*GammaTow - Pi*GammaPi), because intenergy*tau/(R*1386)
                 // equals u/(RT). Its root in tau gives the temperature, and FnDot is its
                 // derivative with respect to tau.
-                Fn = (intenergy * Tguess / (R * 1386)) - Tguess * GammaTow + Pi * GammaPi;
-                FnDot = (intenergy / (R * 1386)) - (Tguess * GammaTowTow + GammaTow) + Pi * GammaPiTow;
+                Fn = (intenergy * Tguess / (R * Eqn7T_)) - Tguess * GammaTow + Pi * GammaPi;
+                FnDot = (intenergy / (R * Eqn7T_)) - (Tguess * GammaTowTow + GammaTow) + Pi * GammaPiTow;
 
                 Tguessold = Tguess - Fn / FnDot;
                 Console.WriteLine("T = " + (1386 / Tguessold));
@@ -185,7 +185,7 @@ namespace SteamLib
             }
             // Converts the reduced value back to kelvin. For example, tau = 3.08 gives 1386/3.08 =
             // 450 K.
-            return 1386 / Tguessold;
+            return Eqn7T_ / Tguessold;
         }
 
         //Solve for T given pressure and intenergy in region 2 using newtons method
@@ -490,7 +490,7 @@ namespace SteamLib
                 }
 
                 //If between region 1 and region 3 where Tsat is > 623.15
-                if (temperature >= 647.096 && temperature <= 863.15)
+                if (temperature >= Tc && temperature <= 863.15)
                 {
                     if (intenergy >= RUni && intenergy <= R2Psat863)
                     {
@@ -502,7 +502,7 @@ namespace SteamLib
 
 
                 //If between region 1 and region 3 where Tsat < 623.15
-                if (temperature < 647.096 && temperature > 623.15)
+                if (temperature < Tc && temperature > 623.15)
                 {
                     if (intenergy >= RUni && intenergy <= R2Psat863)
                     {
@@ -556,7 +556,7 @@ namespace SteamLib
             double Pguessold = 0;
 
             //Calculate value of tau
-            double Tow = 1386 / temperature;
+            double Tow = Eqn7T_ / temperature;
 
             //Determine values for Gamma etc.
 
@@ -565,14 +565,14 @@ namespace SteamLib
             for (int i = 0; i < 80000; i++)
             {
 
-                GammaPi = fnRegion1GammaPi(Pguess * 16.53, temperature);
-                GammaTow = fnRegion1GammaTow(Pguess * 16.53, temperature);
-                GammaPiPi = fnRegion1GammaPiPi(Pguess * 16.53, temperature);
-                GammaPiTow = fnRegion1GammaPiTow(Pguess * 16.53, temperature);
+                GammaPi = fnRegion1GammaPi(Pguess * Eqn7P_, temperature);
+                GammaTow = fnRegion1GammaTow(Pguess * Eqn7P_, temperature);
+                GammaPiPi = fnRegion1GammaPiPi(Pguess * Eqn7P_, temperature);
+                GammaPiTow = fnRegion1GammaPiTow(Pguess * Eqn7P_, temperature);
 
                 // At fixed tau, u/(RT) - tau*GammaTow + pi*GammaPi is zero at the solution. FnDot
                 // is its derivative with respect to pi.
-                double Fn = ((intenergy * Tow) / (R * 1386) - Tow * GammaTow + Pguess * GammaPi);
+                double Fn = ((intenergy * Tow) / (R * Eqn7T_) - Tow * GammaTow + Pguess * GammaPi);
                 double FnDot = (-Tow * GammaPiTow + (Pguess * GammaPiPi + GammaPi));
                 
                 Pguessold = Pguess - Fn / FnDot;
@@ -582,7 +582,7 @@ namespace SteamLib
                 {
                     // A negative step restarts the search at the saturation pressure at 273.15 K,
                     // in reduced form.
-                    Pguessold = SaturationPressure(273.15) / 16.53;
+                    Pguessold = SaturationPressure(273.15) / Eqn7P_;
                 }
                 if (System.Math.Abs(Fn / FnDot) < 0.000000000001)
                 {
@@ -592,7 +592,7 @@ namespace SteamLib
                 Pguess = Pguessold;
             }
             // Converts reduced pressure back to MPa.
-            return Pguessold * 16.53;
+            return Pguessold * Eqn7P_;
         }
 
         //Solve for P given temperature and intenergy in region 2 using newtons method
@@ -797,23 +797,23 @@ namespace SteamLib
 
 
                 //Calculate Gamma at intial step
-                GammaPi = fnRegion1GammaPi(x[0] * 16.53, 1386 / x[1]);
-                GammaTow = fnRegion1GammaTow(x[0] * 16.53, 1386 / x[1]);
-                GammaPiPi = fnRegion1GammaPiPi(x[0] * 16.53, 1386 / x[1]);
-                GammaPiTow = fnRegion1GammaPiTow(x[0] * 16.53, 1386 / x[1]);
-                GammaTowTow = fnRegion1GammaTowTow(x[0] * 16.53, 1386 / x[1]);
+                GammaPi = fnRegion1GammaPi(x[0] * Eqn7P_, Eqn7T_ / x[1]);
+                GammaTow = fnRegion1GammaTow(x[0] * Eqn7P_, Eqn7T_ / x[1]);
+                GammaPiPi = fnRegion1GammaPiPi(x[0] * Eqn7P_, Eqn7T_ / x[1]);
+                GammaPiTow = fnRegion1GammaPiTow(x[0] * Eqn7P_, Eqn7T_ / x[1]);
+                GammaTowTow = fnRegion1GammaTowTow(x[0] * Eqn7P_, Eqn7T_ / x[1]);
 
                 //Calculate the initial residual and initial Jacobian Matrix
                 //Initial residual
-                f[0] = ((volume*16.53 * 1000 * x[0] * x[1] / (R * 1386) - x[0] * GammaPi)) * -1;
+                f[0] = ((volume*Eqn7P_ * 1000 * x[0] * x[1] / (R * Eqn7T_) - x[0] * GammaPi)) * -1;
                 // This is the same energy relation as the single-variable solvers, multiplied by
                 // tau.
-                f[1] = ((intenergy * x[1] / (R * 1386) - x[1] * GammaTow + x[0] * GammaPi)) * -1;
+                f[1] = ((intenergy * x[1] / (R * Eqn7T_) - x[1] * GammaTow + x[0] * GammaPi)) * -1;
                 //Initial jacobian
-                jac[0, 0] = (volume*16.53 * 1000 * x[1] / (R * 1386)) - (x[0] * GammaPiPi + GammaPi);
-                jac[0, 1] = (volume*16.53 * 1000 * x[0] / (R * 1386)) - (x[0] * GammaPiTow);
+                jac[0, 0] = (volume*Eqn7P_ * 1000 * x[1] / (R * Eqn7T_)) - (x[0] * GammaPiPi + GammaPi);
+                jac[0, 1] = (volume*Eqn7P_ * 1000 * x[0] / (R * Eqn7T_)) - (x[0] * GammaPiTow);
                 jac[1, 0] = -x[1] * GammaPiTow + (x[0] * GammaPiPi + GammaPi);
-                jac[1, 1] = (intenergy / (R * 1386)) - (x[1] * GammaTowTow + GammaTow) + x[0] * GammaPiTow;
+                jac[1, 1] = (intenergy / (R * Eqn7T_)) - (x[1] * GammaTowTow + GammaTow) + x[0] * GammaPiTow;
                 
 
                 //Calculate the intiial determinant of the jacobian
@@ -888,7 +888,7 @@ namespace SteamLib
             }
 
             // Returns pressure in MPa and temperature in K.
-            return new object[2] { x[0] * 16.53, 1386/x[1]};
+            return new object[2] { x[0] * Eqn7P_, Eqn7T_/x[1]};
         }
 
 

@@ -128,7 +128,7 @@ namespace SteamLib
             }
 
             // Straight line through the critical point.
-            T3ef = 3.727888004 * (pressure - 22.064) + 647.096;
+            T3ef = 3.727888004 * (pressure - Pc) + Tc;
         }
         #endregion
 

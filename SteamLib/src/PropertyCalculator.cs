@@ -1870,7 +1870,7 @@ namespace SteamLib
                         CallFuncStaturation(P, T, Method, Maxwell, lightlamda);
                     }
                     else if (P > NewIAPWS97.SaturationPressure(623.15)
-                        && P <= 22.064)
+                        && P <= NewIAPWS97.Pc)
                     {
                         if (Maxwell == 0)
                         {
