@@ -251,10 +251,8 @@ namespace SteamLib
             double[,] prod = new double[2, 2];
             double[] Fprodvector = new double[2];
             // The start point is 740 K and 600 kg/m3, expressed in reduced form.
-            double Tau = Tc / 740;
-            double Density = 600/Rhoc;
-            x[0] = Density;
-            x[1] = Tau;
+            x[0] = 600/Rhoc;
+            x[1] = Tc / 740;
 
             for (int i = 0; i < 80000; i++)
             {
@@ -770,13 +768,8 @@ namespace SteamLib
             double[] Fprodvector = new double[2];
 
             // 3.024803387779794 is 50/16.53, which is 50 MPa reduced. 3.08 is about 1386/450 K.
-            double newP = 3.024803387779794;
-            double newTemp = 3.08;
-
-
-
-            x[0] = newP;
-            x[1] = newTemp;
+            x[0] = 3.024803387779794;
+            x[1] = 3.08;
 
             for (int i = 0; i < 80000; i++)
             {
@@ -906,13 +899,8 @@ namespace SteamLib
             double[] Fprodvector = new double[2];
 
             // The start is 50 MPa and tau = 540/740, which is 740 K.
-            double newP = 50;
-            double newTemp = 0.7297297297297297;
-
-
-
-            x[0] = newP;
-            x[1] = newTemp;
+            x[0] = 50;
+            x[1] = 0.7297297297297297;
 
             for (int i = 0; i < 80000; i++)
             {
@@ -1041,13 +1029,11 @@ namespace SteamLib
             double[] xold = new double[2];
             double[,] prod = new double[2, 2];
             double[] Fprodvector = new double[2];
+            double psat16 = SaturationPressure(273.15);
             // The start is 50 MPa and 744 K. Density is fixed by the given volume, so only
             // pressure and tau are unknowns.
-            double tempP = 50;
-            double tempT = Tc / 744;
-            double psat16 = SaturationPressure(273.15);
-            x[0] = tempP;
-            x[1] = tempT;
+            x[0] = 50;
+            x[1] = Tc / 744;
             // Delta is fixed for the whole solve because density comes straight from the volume.
             Delta = (1/(volume))/Rhoc;
 
