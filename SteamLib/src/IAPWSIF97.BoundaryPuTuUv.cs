@@ -243,12 +243,10 @@ namespace SteamLib
             double[,] jac = new double[2, 2];
             double[] f = new double[2];
             double[] x = new double[2];
-            double[,] JDeterminantA = new double[2, 2];
             double[,] JDeterminantADJ = new double[2, 2];
             double[] prodvector = new double[2];
             double[] residual = new double[2];
             double[] xold = new double[2];
-            double[,] prod = new double[2, 2];
             double[] Fprodvector = new double[2];
             // The start point is 740 K and 600 kg/m3, expressed in reduced form.
             x[0] = 600/Rhoc;
@@ -263,9 +261,7 @@ namespace SteamLib
                     {
                         Fprodvector[x1] = 0;
                         jac[x1, x2] = 0;
-                        JDeterminantA[x1, x2] = 0;
                         JDeterminantADJ[x1, x2] = 0;
-                        prod[x1, x2] = 0;
                         xold[x1] = 0;
 
                     }
@@ -759,12 +755,10 @@ namespace SteamLib
             double[,] jac = new double[2, 2];
             double[] f = new double[2];
             double[] x = new double[2];
-            double[,] JDeterminantA = new double[2, 2];
             double[,] JDeterminantADJ = new double[2, 2];
             double[] prodvector = new double[2];
             double[] residual = new double[2];
             double[] xold = new double[2];
-            double[,] prod = new double[2, 2];
             double[] Fprodvector = new double[2];
 
             // 3.024803387779794 is 50/16.53, which is 50 MPa reduced. 3.08 is about 1386/450 K.
@@ -780,9 +774,7 @@ namespace SteamLib
                     {
                         Fprodvector[x1] = 0;
                         jac[x1, x2] = 0;
-                        JDeterminantA[x1, x2] = 0;
                         JDeterminantADJ[x1, x2] = 0;
-                        prod[x1, x2] = 0;
                         xold[x1] = 0;
 
                     }
@@ -890,12 +882,10 @@ namespace SteamLib
             double[,] jac = new double[2, 2];
             double[] f = new double[2];
             double[] x = new double[2];
-            double[,] JDeterminantA = new double[2, 2];
             double[,] JDeterminantADJ = new double[2, 2];
             double[] prodvector = new double[2];
             double[] residual = new double[2];
             double[] xold = new double[2];
-            double[,] prod = new double[2, 2];
             double[] Fprodvector = new double[2];
 
             // The start is 50 MPa and tau = 540/740, which is 740 K.
@@ -911,9 +901,7 @@ namespace SteamLib
                     {
                         Fprodvector[x1] = 0;
                         jac[x1, x2] = 0;
-                        JDeterminantA[x1, x2] = 0;
                         JDeterminantADJ[x1, x2] = 0;
-                        prod[x1, x2] = 0;
                         xold[x1] = 0;
 
                     }
@@ -1022,12 +1010,10 @@ namespace SteamLib
             double[,] jac = new double[2, 2];
             double[] f = new double[2];
             double[] x = new double[2];
-            double[,] JDeterminantA = new double[2, 2];
             double[,] JDeterminantADJ = new double[2, 2];
             double[] prodvector = new double[2];
             double[] residual = new double[2];
             double[] xold = new double[2];
-            double[,] prod = new double[2, 2];
             double[] Fprodvector = new double[2];
             double psat16 = SaturationPressure(273.15);
             // The start is 50 MPa and 744 K. Density is fixed by the given volume, so only
@@ -1046,9 +1032,7 @@ namespace SteamLib
                     {
                         Fprodvector[x1] = 0;
                         jac[x1, x2] = 0;
-                        JDeterminantA[x1, x2] = 0;
                         JDeterminantADJ[x1, x2] = 0;
-                        prod[x1, x2] = 0;
                         xold[x1] = 0;
 
                     }
