@@ -17,8 +17,8 @@ namespace SteamLib
             double R1Psat273 = uRegion1Calc(pressure, 273.15);
             double R1Psat623 = uRegion1Calc(pressure, 623.15);
             double R1Psat = uRegion1Calc(pressure, SaturationTemperature(pressure));
-            double R2Psat100 = uRegion2Calc(pressure, 1073.15);
-            double R5Psat50 = uRegion5Calc(pressure, 2273.15);
+            double R2Psat1073 = uRegion2Calc(pressure, 1073.15);
+            double R5Psat2273 = uRegion5Calc(pressure, 2273.15);
             double R2Psat863 = 0;
             // T23Eqn is only evaluated inside this pressure window. Outside it R2Psat863 stays 0,
             // and only the blocks guarded by the same window read it.
@@ -56,7 +56,7 @@ namespace SteamLib
                 //If between region 2 and region 3 where Tsat is > 623.15
                 if (pressure >= NewPsat623 && pressure <= 100)
                 {
-                    if (intenergy >= R2Psat863 && intenergy <= R2Psat100)
+                    if (intenergy >= R2Psat863 && intenergy <= R2Psat1073)
                     {
                         Region = 2;
                         T = Region2NewtonTPu(pressure, intenergy);
@@ -66,7 +66,7 @@ namespace SteamLib
                 //If between region 3 and 2 where Tsat is < 623.15
                 if (pressure >= NewPsat273 && pressure < NewPsat623)
                 {
-                    if (intenergy >= R2Psat && intenergy <= R2Psat100)
+                    if (intenergy >= R2Psat && intenergy <= R2Psat1073)
                     {
                         Region = 2;
                         T = Region2NewtonTPu(pressure, intenergy);
@@ -123,7 +123,7 @@ namespace SteamLib
                 //if between regions 2 and 5
                 if (pressure >= NewPsat273 && pressure <= 50)
                 {
-                    if (intenergy > R2Psat100 && intenergy <= R5Psat50)
+                    if (intenergy > R2Psat1073 && intenergy <= R5Psat2273)
                     {
                         Region = 5;
                         T = Region5NewtonTPu(pressure, intenergy);
@@ -421,7 +421,7 @@ namespace SteamLib
             double R1Psat100 = uRegion1Calc(100, temperature);
             double R1PsatT = uRegion1Calc(SaturationPressure(temperature), temperature);
             double R2Psat100 = uRegion2Calc(100, temperature);
-            double R2Psat623 = uRegion2Calc(NewPsat273, temperature);
+            double R2Psat273 = uRegion2Calc(NewPsat273, temperature);
             double R2Psat863 = 0;
             if (temperature >= 623.15 && temperature <= 863.15)
             {
@@ -456,7 +456,7 @@ namespace SteamLib
                 //If between region 2 and region 3 where Tsat is > 623.15
                 if (temperature >= 863.15 && temperature <= 1073.15)
                 {
-                    if (intenergy >= R2Psat100 && intenergy <= R2Psat623)
+                    if (intenergy >= R2Psat100 && intenergy <= R2Psat273)
                     {
                         BoundaryValue = 2;
                         P = Region2NewtonPTu(temperature, intenergy);
@@ -466,7 +466,7 @@ namespace SteamLib
                 //If between region 3 and 2 where Tsat is < 623.15
                 if (temperature > 623.15 && temperature < 863.15)
                 {
-                    if (intenergy >= R2Psat863 && intenergy <= R2Psat623)
+                    if (intenergy >= R2Psat863 && intenergy <= R2Psat273)
                     {
                         BoundaryValue = 2;
                         P = Region2NewtonPTu(temperature, intenergy);
@@ -476,7 +476,7 @@ namespace SteamLib
                 //Between regions 2 and 3 where T < 623.15
                 if (temperature >= NewPsat273 && temperature <= 623.15)
                 {
-                    if (intenergy >= R2PsatT && intenergy <= R2Psat623)
+                    if (intenergy >= R2PsatT && intenergy <= R2Psat273)
                     {
                         BoundaryValue = 2;
                         P = Region2NewtonPTu(temperature, intenergy);
@@ -1015,7 +1015,7 @@ namespace SteamLib
             double[] residual = new double[2];
             double[] xold = new double[2];
             double[] Fprodvector = new double[2];
-            double psat16 = SaturationPressure(273.15);
+            double psat273 = SaturationPressure(273.15);
             // The start is 50 MPa and 744 K. Density is fixed by the given volume, so only
             // pressure and tau are unknowns.
             x[0] = 50;
@@ -1116,9 +1116,9 @@ namespace SteamLib
                 // Any step leaving the window from saturation pressure at 273.15 K up to 100 MPa,
                 // and from 623.15 K to 863.15 K, is pulled back to the nearest edge of the window
                 // before the convergence test.
-                if (pguess < psat16 || pguess > 100 || tguess < 623.15 || tguess > 863.15)
+                if (pguess < psat273 || pguess > 100 || tguess < 623.15 || tguess > 863.15)
                 {
-                    xold[0] = System.Math.Min(System.Math.Max(pguess, psat16), 100);
+                    xold[0] = System.Math.Min(System.Math.Max(pguess, psat273), 100);
                     xold[1] = Tc / System.Math.Min(System.Math.Max(tguess, 623.15), 863.15);
                 }
 
