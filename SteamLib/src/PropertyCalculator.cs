@@ -1267,7 +1267,6 @@ namespace SteamLib
             string propertyID, int method, int maxwell)
         {
             double value = 0;
-            double region3v = 0;
             switch (region)
             {
                 case 1:
@@ -1304,7 +1303,6 @@ namespace SteamLib
             string propertyID, int method, int maxwell)
         {
             double value = 0;
-            double region3v = 0;
             switch (region)
             {
                 case 1:
@@ -1333,7 +1331,6 @@ namespace SteamLib
             string propertyID, int method, int maxwell)
         {
             double value = 0;
-            double region3v = 0;
             switch (region)
             {
                 case 1:
@@ -1360,7 +1357,6 @@ namespace SteamLib
             string propertyID, int method, int maxwell)
         {
             double value = 0;
-            double region3v = 0;
             switch (region)
             {
                 case 1:
@@ -1564,7 +1560,6 @@ namespace SteamLib
             string propertyID, int method, int maxwell)
         {
             double value = 0;
-            double region3v = 0;
             switch (region)
             {
                 case 1:
@@ -1733,11 +1728,6 @@ namespace SteamLib
         /// </summary>
         public void CallPropertyCalc()
         {
-            // These hold the saturation pressures at 273.15 K and 623.15 K, the same limits that
-            // case 10 checks.
-            double Psat0001 = NewIAPWS97.SaturationPressure(273.15);
-            double Psat100 = NewIAPWS97.SaturationPressure(623.15);
-
             switch (index)
             {
                 case 0:
