@@ -1001,7 +1001,6 @@ namespace SteamLib
         private double CompressibilityCalc(double pressure, double temperature, int region,
             string propertyID, int method, int maxwell)
         {
-            double value = 0;
             double region3v = 0;
             switch (region)
             {
@@ -1026,8 +1025,7 @@ namespace SteamLib
                     region3v = NewIAPWS97.vRegion5Calc(pressure, temperature);
                     break;
             }
-            value = NewIAPWS97.CompressibilityCalc(pressure, region3v, temperature);
-            return value;
+            return NewIAPWS97.CompressibilityCalc(pressure, region3v, temperature);
         }
 
         /// <summary>
