@@ -146,42 +146,42 @@ namespace SteamLib
         {
             double _Pi = pressure / this.Eqn32P_;
             double _Tow = this.Eqn32T_ / temperature;
-            double Temp1 = 0;
+            double _Sum = 0;
 
             for (int i = 0; i < 6; i++)
             {
-                Temp1 = Temp1 + this.Table37n0Array[i] * Math.Pow(_Tow, this.Table37J0Array[i]);
+                _Sum = _Sum + this.Table37n0Array[i] * Math.Pow(_Tow, this.Table37J0Array[i]);
             }
 
-            return Math.Log(_Pi) + Temp1;
+            return Math.Log(_Pi) + _Sum;
         }
 
         // Gamma0_Tau; pressure is not used.
         public double fnRegion5GammaTow0(double pressure, double temperature)
         {
             double _Tow = this.Eqn32T_ / temperature;
-            double Temp1 = 0;
+            double _Sum = 0;
 
             for (int i = 0; i < 6; i++)
             {
-                Temp1 = Temp1 + this.Table37n0Array[i] * this.Table37J0Array[i] * Math.Pow(_Tow, this.Table37J0Array[i] - 1);
+                _Sum = _Sum + this.Table37n0Array[i] * this.Table37J0Array[i] * Math.Pow(_Tow, this.Table37J0Array[i] - 1);
             }
 
-            return Temp1;
+            return _Sum;
         }
 
         // Gamma0_TauTau; pressure is not used.
         public double fnRegion5GammaTowTow0(double pressure, double temperature)
         {
             double _Tow = this.Eqn32T_ / temperature;
-            double Temp1 = 0;
+            double _Sum = 0;
 
             for (int i = 0; i < 6; i++)
             {
-                Temp1 = Temp1 + this.Table37n0Array[i] * this.Table37J0Array[i] * (this.Table37J0Array[i] - 1) * Math.Pow(_Tow, this.Table37J0Array[i] - 2);
+                _Sum = _Sum + this.Table37n0Array[i] * this.Table37J0Array[i] * (this.Table37J0Array[i] - 1) * Math.Pow(_Tow, this.Table37J0Array[i] - 2);
             }
 
-            return Temp1;
+            return _Sum;
         }
 
         // Gammar = sum n*Pi^I*Tau^J (eq. 34).
