@@ -642,8 +642,8 @@ namespace SteamLib
             // Newton's method runs on delta = rho/Rhoc, starting from the density of the region
             // 2/3 boundary at this temperature. Only the energy equation is needed because
             // temperature is fixed.
-            double vguess = 1 / vRegion2Calc(P23Eqn(temperature), temperature) / Rhoc;
-            double vguessold = 0;
+            double deltaguess = 1 / vRegion2Calc(P23Eqn(temperature), temperature) / Rhoc;
+            double deltaguessold = 0;
 
             //Calculate value of tau
             double Tow = Tc / temperature;
@@ -654,32 +654,32 @@ namespace SteamLib
             //Run newton iteration to solve for P with intenergy
             for (int i = 0; i < 80000; i++)
             {
-                PhiTow = fnRegion3PhiTow(vguess * Rhoc, temperature);
-                PhiDeltaTow = fnRegion3PhiDeltaTow(vguess * Rhoc, temperature);
+                PhiTow = fnRegion3PhiTow(deltaguess * Rhoc, temperature);
+                PhiDeltaTow = fnRegion3PhiDeltaTow(deltaguess * Rhoc, temperature);
 
                 double Fn = (intenergy * Tow / (R * Tc) - Tow * PhiTow);
                 double FnDot = (-Tow * PhiDeltaTow);
 
                 // At fixed temperature, d(u/RT)/d(delta) is tau*PhiDeltaTow, so FnDot is its
                 // negative.
-                vguessold = vguess - Fn / FnDot;
+                deltaguessold = deltaguess - Fn / FnDot;
 
                 //Break statements.
-                if (System.Double.IsNaN(vguessold) || vguessold < 0)
+                if (System.Double.IsNaN(deltaguessold) || deltaguessold < 0)
                 {
                     // A negative density step restarts at 110 kg/m3, in reduced form.
-                    vguessold = 110 / Rhoc;
+                    deltaguessold = 110 / Rhoc;
                 }
                 if (System.Math.Abs(Fn / FnDot) < 0.0000000000001)
                 {
                     break;
                 }
 
-                vguess = vguessold;
+                deltaguess = deltaguessold;
             }
             // Pressure follows from the converged density and the given temperature. It is also
             // stored in the P field.
-            P = PRegion3Calc(vguessold * Rhoc, temperature);
+            P = PRegion3Calc(deltaguessold * Rhoc, temperature);
             return P;
         }
 
