@@ -8,7 +8,7 @@ namespace SteamLib
         /// Auxiliary saturation equations; MaxwellConditionSatT takes its vapour pressure from
         /// here.
         /// </summary>
-        public IAPWS95 newSPOWS = new IAPWS95();
+        public IAPWS95 NewIAPWS95 = new IAPWS95();
 
         #region Derivatives at constant T from the Gibbs equations (regions 1, 2 and 5)
         // Same keys and units as the d*_dT_PGibbsCalc siblings. Region 3 is served by

@@ -218,7 +218,7 @@ namespace SteamLib
             double[] AbsfuncPres = new double[3];
 
             //Saturation Pressure Region 3 using using the fourth backward equation, Psat(tsat)
-            presSat = newSPOWS.VaporPressure(T);
+            presSat = NewIAPWS95.VaporPressure(T);
             // The pressure guess passed to the iteration is the one from VaporPressure, not the
             // earlier value from SaturationPressure.
             funcNewton[0] = presSat;
