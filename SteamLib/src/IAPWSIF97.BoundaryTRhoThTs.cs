@@ -88,7 +88,7 @@ namespace SteamLib
                          P = Region2NewtonPTRho(temperature, density);
                      }
                  }
-                 if ((temperature > 647.096) && (temperature < 863.15))
+                 if ((temperature > Tc) && (temperature < 863.15))
                  {
                      // Region 3 above the critical temperature lies above the saturated vapour
                      // density at 623.15; the B23 and 100 bounds follow.
@@ -107,10 +107,10 @@ namespace SteamLib
                  // Between 623.15 and the critical temperature 647.096, region 3 touches the
                  // two-phase dome. 322 is the critical density, and it splits the vapour side
                  // (checked here) from the liquid side (checked below).
-                 if ((temperature > 623.15) && (temperature <= 647.096))
+                 if ((temperature > 623.15) && (temperature <= Tc))
                  {
                      vmaxp3 = Region3DensityCalc(100, temperature, 1 / vRegion3BackwardCalc(100, temperature));
-                     if ((density > vMaxp2sub2) && (density <= 322))
+                     if ((density > vMaxp2sub2) && (density <= Rhoc))
                      {
                          spmaxstp = Region3DensityCalc(psat, temperature, Region3SaturationVapCalcSatT(temperature));
                          // On the vapour side, a density at or below the saturated vapour density
@@ -130,7 +130,7 @@ namespace SteamLib
                      // On the liquid side, a density at or above the saturated liquid density is
                      // region 3 and anything lighter is two-phase. A density of exactly 322 is
                      // handled only by the vapour-side test above.
-                     if ((density <= vmaxp3) && (density > 322))
+                     if ((density <= vmaxp3) && (density > Rhoc))
                      {
                          spmaxcrp = Region3DensityCalc(psat, temperature, Region3SaturationLiqCalcSatT(temperature));
                          if (density >= spmaxcrp)
@@ -169,19 +169,19 @@ namespace SteamLib
              double P = 3.024803387779794; double estimate = 0;
              // Tow is a shared field, so this call overwrites whatever reduced temperature another
              // method left there. Region 1 reduces against 1386.
-             Tow = 1386 / temperature;
+             Tow = Eqn7T_ / temperature;
              double fx; double dfx;
              for (int i = 0; i < 80000; i++)
              {
-                 GammaPi = fnRegion1GammaPi(P * 16.53,temperature);
-                 GammaPiPi = fnRegion1GammaPiPi(P * 16.53, temperature);
+                 GammaPi = fnRegion1GammaPi(P * Eqn7P_,temperature);
+                 GammaPiPi = fnRegion1GammaPiPi(P * Eqn7P_, temperature);
                  // Newton on the scaled pressure x = p/16.53: f(x) = v·p·tau/(R·1386) −
                  // x·gamma_pi, so the root is where the region 1 specific volume 1/density matches
                  // the given one. The factor 1000 lines up the pressure unit with R.
-                 fx = (1 / density) * (P * 16.53) * 1000 * Tow / (R * 1386) - P * GammaPi;
+                 fx = (1 / density) * (P * Eqn7P_) * 1000 * Tow / (R * Eqn7T_) - P * GammaPi;
                  // Derivative of fx in x: the first term is linear in x, and d(x·gamma_pi)/dx =
                  // x·gamma_pipi + gamma_pi, with both derivatives taken in the reduced pressure.
-                 dfx = (1 / density) * 16.53 * Tow * 1000 / (R * 1386) - (P * GammaPiPi + GammaPi);
+                 dfx = (1 / density) * Eqn7P_ * Tow * 1000 / (R * Eqn7T_) - (P * GammaPiPi + GammaPi);
                  estimate = P - fx / dfx;
 
                  // Stops on step size, not residual. If the step never gets below 1e-13, the loop
@@ -197,7 +197,7 @@ namespace SteamLib
              }
              // The iteration works in reduced pressure, so the result goes back to pressure by the
              // same 16.53 scale. For example x = 3.0 gives 49.59.
-             return estimate * 16.53;
+             return estimate * Eqn7P_;
          }
 
          public double Region2NewtonPTRho(double temperature, double density)
@@ -241,7 +241,7 @@ namespace SteamLib
              double P; double estimate = 0;
              // Region 5 reduces with 1000 for both pressure and temperature, so pi equals p and
              // tau equals 1000/T.
-             P = 50; Tow = 1000 / temperature;
+             P = 50; Tow = Eqn32T_ / temperature;
              double fx; double dfx;
              int i = 0;
              for (; i < 80000; i++)
@@ -250,8 +250,8 @@ namespace SteamLib
                  GammaPir = fnRegion5GammaPir(P, temperature);
                  GammaPiPi0 = -1 / (P * P);
                  GammaPiPir = fnRegion5GammaPiPir(P, temperature);
-                 fx = (1 / density) * (P * 1000 * Tow) / (R * 1000) - P * (GammaPi0 + GammaPir);
-                 dfx = (1 / density) * (Tow * 1000) / (R * 1000) - (P * GammaPiPi0 + GammaPi0 + P * GammaPiPir + GammaPir);
+                 fx = (1 / density) * (P * 1000 * Tow) / (R * Eqn32T_) - P * (GammaPi0 + GammaPir);
+                 dfx = (1 / density) * (Tow * 1000) / (R * Eqn32T_) - (P * GammaPiPi0 + GammaPi0 + P * GammaPiPir + GammaPir);
 
                  estimate = P - fx / dfx;
 
@@ -308,7 +308,7 @@ namespace SteamLib
              hmax623 = EnthalpyRegion2Calc(psat273, temperature);
              // hspbound is the enthalpy at the critical density 322 and critical temperature
              // 647.096. It splits the liquid-like and vapour-like sides of region 3 near the dome.
-             hspbound = EnthalpyRegion3Calc(322, 647.096);
+             hspbound = EnthalpyRegion3Calc(Rhoc, Tc);
              hspmaxcrt = EnthalpyRegion3Calc(Region3SaturationLiqCalcSatT(temperature), temperature);
              hspmaxstt = EnthalpyRegion3Calc(Region3SaturationVapCalcSatT(temperature), temperature);
              hMinp5 = EnthalpyRegion5Calc(50, temperature);
@@ -354,7 +354,7 @@ namespace SteamLib
                  if ((temperature > 623.15) && (temperature < 863.15))
                  {
                      hvmaxp3 = EnthalpyRegion3Calc(Region3DensityCalc(100, temperature, 1/vRegion3BackwardCalc(100,temperature)), temperature);
-                     if ((temperature > 647.096) && (temperature < 863.15))
+                     if ((temperature > Tc) && (temperature < 863.15))
                      {
                          if ((enthalpy >= hvmaxp3) && (enthalpy <= hMaxp2sub2))
                          {
@@ -362,7 +362,7 @@ namespace SteamLib
                              region = 3;
                          }
                      }
-                     if ((temperature > 623.15) && (temperature <= 647.096))
+                     if ((temperature > 623.15) && (temperature <= Tc))
                      {
                          // Liquid-like side: region 3 holds only up to the saturated liquid
                          // enthalpy at this temperature. Higher values fall into the dome and
@@ -410,13 +410,13 @@ namespace SteamLib
              double sspipi;
              for (int i = 0; i < 80000; i++)
              {
-                 GammaTow = fnRegion1GammaTow(P*16.53,temperature);
-                 GammaPiTow = fnRegion1GammaPiTow(P*16.53,temperature);
+                 GammaTow = fnRegion1GammaTow(P*Eqn7P_,temperature);
+                 GammaPiTow = fnRegion1GammaPiTow(P*Eqn7P_,temperature);
 
                  // Solves h/(R·1386) = gamma_tau for reduced pressure at fixed T. Region 1 writes
                  // h = R·T·tau·gamma_tau, which equals R·1386·gamma_tau. The derivative in reduced
                  // pressure is gamma_pitau.
-                 fx = enthalpy / (R * 1386) - GammaTow;
+                 fx = enthalpy / (R * Eqn7T_) - GammaTow;
                  dfx = -GammaPiTow;
                  estimate = P - fx / dfx;
                  if (Math.Abs(fx / dfx) < 1e-15)
@@ -429,7 +429,7 @@ namespace SteamLib
                      P = estimate;
                  }
              }
-             return estimate * 16.53;
+             return estimate * Eqn7P_;
          }
 
          public double Region2NewtonPTh(double temperature, double enthalpy)
@@ -517,7 +517,7 @@ namespace SteamLib
                  GammaPiTowr = fnRegion5GammaPiTowr(P,temperature);
                  // Region 5 reduces with 1000, so h/(R·1000) = gamma0_tau + gammar_tau. This form
                  // has no tau factor, unlike the region 2 solver.
-                 fx = enthalpy / (R*1000) - GammaTow0 - GammaTowr;
+                 fx = enthalpy / (R*Eqn32T_) - GammaTow0 - GammaTowr;
                  dfx =  - GammaPiTowr;
                  estimate = P - fx / dfx;
                  
@@ -552,7 +552,7 @@ namespace SteamLib
              smaxcrp = sRegion1Calc(psat623,623.15);
              // The computed value is overwritten at once by the fixed value below, so only the
              // constant sets the split between liquid-like and vapour-like region 3.
-             double spspecial = sRegion3Calc(322,647.096);
+             double spspecial = sRegion3Calc(Rhoc,Tc);
              spspecial = 4.41178697123915;
              sMinp5 = sRegion5Calc(50,temperature);
              sMaxp5 = sRegion5Calc(psat273,temperature);
@@ -599,7 +599,7 @@ namespace SteamLib
                  }
                  if ((temperature > 623.15) && (temperature < 863.15))
                  {
-                     if ((temperature > 647.096) && (temperature < 863.15))
+                     if ((temperature > Tc) && (temperature < 863.15))
                      {
                          double sMaxp3t1 = sRegion3Calc(Region3DensityCalc(100, temperature, 1 / vRegion3BackwardCalc(100, temperature)), temperature);
                          if ((entropy >= sMaxp3t1) && (entropy < sMaxp2sub2))
@@ -608,7 +608,7 @@ namespace SteamLib
                              P = Region3NewtonPTs(temperature, entropy);
                          }
                      }
-                     if ((temperature > 623.15) && (temperature <= 647.096))
+                     if ((temperature > 623.15) && (temperature <= Tc))
                      {
                          if ((entropy >= smaxcrp) && (entropy <= spspecial))
                          {
@@ -656,14 +656,14 @@ namespace SteamLib
          {
              double P = 3.024803387779794; double estimate = 0;
              double fx = 0; double dfx = 0;
-             Tow = 1386 / temperature;
+             Tow = Eqn7T_ / temperature;
 
              for (int i = 0; i < 80000; i++)
              {
-                 GammaTow = fnRegion1GammaTow(P*16.53,temperature);
-                 GammaPiTow = fnRegion1GammaPiTow(P*16.53,temperature);
-                 Gamma = fnRegion1Gamma(P*16.53,temperature);
-                 GammaPi = fnRegion1GammaPi(P*16.53,temperature);
+                 GammaTow = fnRegion1GammaTow(P*Eqn7P_,temperature);
+                 GammaPiTow = fnRegion1GammaPiTow(P*Eqn7P_,temperature);
+                 Gamma = fnRegion1Gamma(P*Eqn7P_,temperature);
+                 GammaPi = fnRegion1GammaPi(P*Eqn7P_,temperature);
                  // Uses s/R = tau·gamma_tau − gamma, so f = s/R − tau·gamma_tau + gamma vanishes
                  // at the root. The derivative in reduced pressure is −tau·gamma_pitau + gamma_pi.
                  fx = entropy / R - Tow * GammaTow + Gamma;
@@ -679,7 +679,7 @@ namespace SteamLib
                      P = estimate;
                  }
              }
-             return estimate * 16.53;
+             return estimate * Eqn7P_;
          }
 
          public double Region2NewtonPTs(double temperature, double entropy)
@@ -758,7 +758,7 @@ namespace SteamLib
          {
              double P = 50; double estimate = 0;
              double fx = 0; double dfx = 0;
-             double itow = 1000 / temperature;
+             double itow = Eqn32T_ / temperature;
              for (int i = 0; i < 80000; i++)
              {
                  Gamma0 = fnRegion5Gamma0(P,temperature);

@@ -358,16 +358,16 @@ namespace SteamLib
             double T = SaturationTemperature(P);
             // Below the critical pressure, the IAPWS95 liquid density at the saturation
             // temperature seeds Region3DensityCalc.
-            if (P < 22.064)
+            if (P < Pc)
             {
                 //initial guess from International Steam Table 2011 Appendix P 5
                 DenApprox = (newIAPWS95.DensityLiquid(T));
                 density1 = Region3DensityCalc(P, T, DenApprox);
             }
-            else if (P == 22.064)
+            else if (P == Pc)
             {
-                T = 647.096;
-                density1 = 322;
+                T = Tc;
+                density1 = Rhoc;
             }
             return density1;
         }
@@ -379,16 +379,16 @@ namespace SteamLib
             double T = SaturationTemperature(P);
             // This mirrors the liquid case but is seeded with the vapour density. At the critical
             // pressure both phases share the density 322.
-            if (P < 22.064)
+            if (P < Pc)
             {
                 //initial guess from International Steam Table 2011 Appendix P 5
                 DenApprox = (newIAPWS95.DensityVapor(T));
                 density2 = Region3DensityCalc(P, T, DenApprox);
             }
-            else if (P == 22.064)
+            else if (P == Pc)
             {
-                T = 647.096;
-                density2 = 322;
+                T = Tc;
+                density2 = Rhoc;
             }
             return density2;
         }
@@ -403,7 +403,7 @@ namespace SteamLib
             double presSat = 0, density1 = 0;
             // The result stays 0 above 647.096, and the critical branch needs an exact match on
             // temperature.
-            if (T < 647.096)
+            if (T < Tc)
             {
                 //Saturation Pressure from Region 1 or Region 2
                 presSat = SaturationPressure(T);
@@ -411,10 +411,10 @@ namespace SteamLib
                 DenApprox = (newIAPWS95.DensityLiquid(T));
                 density1 = Region3DensityCalc(presSat, T, DenApprox);
             }
-            else if (T == 647.096)
+            else if (T == Tc)
             {
-                presSat = 22.064;
-                density1 = 322;
+                presSat = Pc;
+                density1 = Rhoc;
             }
             return density1;
         }
@@ -425,7 +425,7 @@ namespace SteamLib
             double presSat = 0, density2 = 0;
             // Vapour counterpart of the temperature-based liquid solver. It follows the same range
             // rule: 0 above 647.096, and 322 only on an exact match.
-            if (T < 647.096)
+            if (T < Tc)
             {
                 //Saturation Pressure from Region 1 or Region 2
                 presSat = SaturationPressure(T);
@@ -433,10 +433,10 @@ namespace SteamLib
                 DenApprox = (newIAPWS95.DensityVapor(T));
                 density2 = Region3DensityCalc(presSat, T, DenApprox);
             }
-            else if (T == 647.096)
+            else if (T == Tc)
             {
-                presSat = 22.064;
-                density2 = 322;
+                presSat = Pc;
+                density2 = Rhoc;
             }
             return density2;
         }
