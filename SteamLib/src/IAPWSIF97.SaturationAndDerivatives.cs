@@ -14,9 +14,8 @@ namespace SteamLib
             // Sets the shared fields T, Den1, Den2, the Phi terms, Psaturation, density1 and
             // density2 as a side effect. Calls on the same instance must not overlap.
             IAPWS95 newIAPWS95 = new IAPWS95();
-            double presSat = pressure;
             //Saturation Temperature from Region1 or Region2
-            T = SaturationTemperature(presSat);
+            T = SaturationTemperature(pressure);
             //initial guess from International Steam Table 2011 Appendix P 5
             //Saturation Density from Region1 or Region2
             Den1 = newIAPWS95.DensityLiquid(T);
@@ -34,7 +33,7 @@ namespace SteamLib
             double[] AbsfuncPres = new double[3];
             // The unknowns are saturation pressure and the two densities reduced by Rhoc. Reducing
             // keeps all three unknowns on a similar scale for the Newton step.
-            funcNewton[0] = presSat;
+            funcNewton[0] = pressure;
             funcNewton[1] = Den1 / Rhoc;
             funcNewton[2] = Den2 / Rhoc;
             double errorTolerance;
@@ -354,17 +353,16 @@ namespace SteamLib
             IAPWS95 newIAPWS95 = new IAPWS95();
             // The result stays 0 for pressures above 22.064, because neither branch runs.
             double density1 = 0;
-            double P = pressure;
-            double T = SaturationTemperature(P);
+            double T = SaturationTemperature(pressure);
             // Below the critical pressure, the IAPWS95 liquid density at the saturation
             // temperature seeds Region3DensityCalc.
-            if (P < Pc)
+            if (pressure < Pc)
             {
                 //initial guess from International Steam Table 2011 Appendix P 5
                 DenApprox = (newIAPWS95.DensityLiquid(T));
-                density1 = Region3DensityCalc(P, T, DenApprox);
+                density1 = Region3DensityCalc(pressure, T, DenApprox);
             }
-            else if (P == Pc)
+            else if (pressure == Pc)
             {
                 T = Tc;
                 density1 = Rhoc;
@@ -375,17 +373,16 @@ namespace SteamLib
         {
             IAPWS95 newIAPWS95 = new IAPWS95();
             double density2 = 0;
-            double P = pressure;
-            double T = SaturationTemperature(P);
+            double T = SaturationTemperature(pressure);
             // This mirrors the liquid case but is seeded with the vapour density. At the critical
             // pressure both phases share the density 322.
-            if (P < Pc)
+            if (pressure < Pc)
             {
                 //initial guess from International Steam Table 2011 Appendix P 5
                 DenApprox = (newIAPWS95.DensityVapor(T));
-                density2 = Region3DensityCalc(P, T, DenApprox);
+                density2 = Region3DensityCalc(pressure, T, DenApprox);
             }
-            else if (P == Pc)
+            else if (pressure == Pc)
             {
                 T = Tc;
                 density2 = Rhoc;
@@ -493,9 +490,8 @@ namespace SteamLib
             // Runs the same three-unknown Newton iteration as the Maxwell solvers. It writes the
             // shared fields T, Den1, Den2, Psaturation, density1 and density2.
             IAPWS95 newIAPWS95 = new IAPWS95();
-            double presSat = pressure;
             //Saturation Temperature at Pressure Saturation
-            T = SaturationTemperature(presSat);
+            T = SaturationTemperature(pressure);
             //initial guess from International Steam Table 2011 Appendix P 5
             //Saturation Density from Region1 or Region2
             Den1 = newIAPWS95.DensityLiquid(T);
@@ -511,7 +507,7 @@ namespace SteamLib
             Double[] funcNewton = new double[3];
             double[] AbsfuncRho = new double[3];
             double[] AbsfuncPres = new double[3];
-            funcNewton[0] = presSat;
+            funcNewton[0] = pressure;
             funcNewton[1] = Den1 / Rhoc;
             funcNewton[2] = Den2 / Rhoc;
             double errorTolerance;
@@ -841,7 +837,6 @@ namespace SteamLib
         }
         public double dh_dT_PGibbsCalc(double pressure, double temperature, int method, int region)
         {
-            double density = 0;
             switch (region)
             {
                 case 1:
@@ -917,7 +912,6 @@ namespace SteamLib
         }
         public double dg_dT_PGibbsCalc(double pressure, double temperature, int method, int region)
         {
-            double density = 0;
             switch (region)
             {
                 case 1:
