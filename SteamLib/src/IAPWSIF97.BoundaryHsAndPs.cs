@@ -981,8 +981,7 @@ namespace SteamLib
         /// </summary>
         public double DeltaCalc(double Rho)
         {
-            double procrho = Rho;
-            Delta = procrho / Rhoc;
+            Delta = Rho / Rhoc;
             return Delta;
         }
     }

@@ -911,9 +911,7 @@ namespace SteamLib
 
          public double SIGN(double a, double b)
          {
-             double sign = 0;
-             sign = a * Math.Sign(b);
-             return sign;
+             return a * Math.Sign(b);
          }
 
          /// <summary>
@@ -984,14 +982,11 @@ namespace SteamLib
          /// </summary>
          public double f_xReg2(double pressure,double temperature,double entropy)
          {
-             double fx = 0;
              double itow = 540 / temperature;
              GammaPiTowr = fnRegion2GammaPiTowr(pressure, temperature);
              GammaPi0 = 1 / pressure;
              GammaPir = fnRegion2GammaPir(pressure, temperature);
-             fx = - itow * ( GammaPiTowr) + GammaPi0 + GammaPir;
-
-             return fx;
+             return - itow * ( GammaPiTowr) + GammaPi0 + GammaPir;
         }
 
         /// <summary>
