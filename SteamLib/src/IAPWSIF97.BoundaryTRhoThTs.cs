@@ -22,15 +22,9 @@ namespace SteamLib
              double vMaxcr;
              double psat;
              double psat273;
-             double pspecial;
              double vmaxp3;
-             double vmaxp4;
              double spmaxstp;
              double spmaxcrp;
-             double spstt;
-             double spstc;
-             double spspecial;
-             double spbound;
              double vMinp5;
              double vMaxp5;
              // Each bound below is a specific volume turned into density by 1/v. Every bound is
@@ -282,13 +276,10 @@ namespace SteamLib
              double hMaxp2sub2;
              double hMaxp2low;
              double hMaxsatp;
-             double psat;
              double psat273;
              double hmax623;
              double hvmaxp3;
-             double htmax623;
              double hspbound;
-             double htbound;
              double hspmaxcrt;
              double hspmaxstt;
              double hMinp5;
@@ -407,7 +398,6 @@ namespace SteamLib
              // Start at about 100 in pressure (6.0496 × 16.53), the top of region 1.
              double P = 6.049606775559588; double estimate = 0;
              double fx = 0, dfx = 0;
-             double sspipi;
              for (int i = 0; i < 80000; i++)
              {
                  GammaTow = fnRegion1GammaTow(P*Eqn7P_,temperature);
@@ -540,7 +530,7 @@ namespace SteamLib
          /// </summary>
          public object[] BoundaryCheckPTs(double temperature, double entropy)
          {
-             double sMinp1, sMaxp1, sMinp2, sMaxp2t1, sMaxp2a1, sMaxp2sub2, sMaxsatp, psat, smaxcrp, sspstt, sspstp, sMinp5, sMaxp5, sMaxp2;
+             double sMinp1, sMaxp1, sMinp2, sMaxp2t1, sMaxp2a1, sMaxp2sub2, smaxcrp, sMinp5, sMaxp5, sMaxp2;
              double psat273 = SaturationPressure(273.15);
              double psat623 = SaturationPressure(623.15);
              sMinp1 = sRegion1Calc(100,temperature);
@@ -796,7 +786,7 @@ namespace SteamLib
          /// </summary>
          public double Region2BrentPTs(double temperature, double entropy)
          {
-             double maxP = 0; double minP = 0, P = 0, fp = 0, fa = 0, fb = 0, estimate = 0;
+             double maxP = 0; double minP = 0, fa = 0, fb = 0;
              double s = 0; double d = 0; double e = 0; double m, tol1, p, q, r;
              double Tol = 1e-13; double eps = Double.Epsilon;
              minP = 0.000611657; maxP = 3.6 * 1e-3;
@@ -920,7 +910,7 @@ namespace SteamLib
          /// </summary>
          public double Region2NewtonBracketPTs(double temperature, double entropy)
          {
-             double minP,maxP, xh, xl, f, fl, fh, swap, dx, del, dxold, tmp, dtemp, frtsafe, df, root;
+             double minP,maxP, xh, xl, f, fl, fh, dx, dxold, tmp, df, root;
              double xacc = 1e-14;
              minP = 0.000611657; maxP = 100;
              fl = fxReg2(minP,temperature,entropy);
@@ -998,7 +988,7 @@ namespace SteamLib
             double[,] j = new double[2,2]; double [] dx = new double[2]; double[] f = new double[2]; double[,] jinv = new double[2,2];
             double[,] ml = new double[2,2];double[] a = new double[2]; double[] aa = new double[2]; double[,] ma = new double[2,2]; double[] amat = new double[2];
             double[] xold = new double[2]; double[] xnew = new double[2]; double[,] m = new double[2,2]; double[] xabs = new double[2]; double[] errormat = new double[2];
-            double errormax, errorce, fx, dfx, estimate;
+            double errormax, errorce;
             double tow = 540 / temperature;
             double p = 100;
 
