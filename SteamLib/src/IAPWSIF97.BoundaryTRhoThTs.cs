@@ -780,7 +780,7 @@ namespace SteamLib
          }
 
          /// <summary>
-         /// Brent root finder on fxReg2 for the pressure where region 2 entropy equals the target.
+         /// Brent root finder on Region2EntropyResidual for the pressure where region 2 entropy equals the target.
          /// The bracket is fixed at 0.000611657..0.0036, and an exception is thrown when f has the
          /// same sign at both ends, so only low-pressure states can be solved.
          /// </summary>
@@ -794,8 +794,8 @@ namespace SteamLib
              a = minP;
              b = maxP;
              c = maxP;
-             fa = fxReg2(a,temperature,entropy);
-             fb = fxReg2(b,temperature,entropy);
+             fa = Region2EntropyResidual(a,temperature,entropy);
+             fb = Region2EntropyResidual(b,temperature,entropy);
              if ((fa > 0 && fb > 0) || (fa < 0 && fb < 0)) throw new Exception(); 
              fc = fb;
              for (int i = 0; i < 80000; i++)
@@ -873,7 +873,7 @@ namespace SteamLib
                      // underflows.
                      b += SIGN(tol1, m);
                  }
-                 fb = fxReg2(b,temperature,entropy);
+                 fb = Region2EntropyResidual(b,temperature,entropy);
                  Console.WriteLine(" b = " + b);
              }
              return b;
@@ -883,7 +883,7 @@ namespace SteamLib
          /// Region 2 entropy residual s/R − tau·(gamma0_tau + gammar_tau) + gamma0 + gammar, with
          /// tau = 540/T. The shared Gamma fields are overwritten on every call.
          /// </summary>
-         public double fxReg2(double pressure,double temperature,double entropy)
+         public double Region2EntropyResidual(double pressure,double temperature,double entropy)
          {
              fx = 0;
              double itow = 540 / temperature;
@@ -913,8 +913,8 @@ namespace SteamLib
              double minP,maxP, xh, xl, f, fl, fh, dx, dxold, tmp, df, root;
              double xacc = 1e-14;
              minP = 0.000611657; maxP = 100;
-             fl = fxReg2(minP,temperature,entropy);
-             fh = fxReg2(maxP,temperature,entropy);
+             fl = Region2EntropyResidual(minP,temperature,entropy);
+             fh = Region2EntropyResidual(maxP,temperature,entropy);
              if ((fl > 0 && fh > 0) || (fl < 0 && fh < 0)) throw new System.Exception();
              if (fl == 0) return minP; else if (fh == 0) return maxP;
              if (fl < 0)
@@ -930,8 +930,8 @@ namespace SteamLib
              root = 0.5 * (minP + maxP);
              dx = Math.Abs(maxP - minP);
              dxold = dx;
-             f = fxReg2(root,temperature,entropy);
-             df = f_xReg2(root,temperature,entropy);
+             f = Region2EntropyResidual(root,temperature,entropy);
+             df = Region2EntropyResidualDerivative(root,temperature,entropy);
              for (int i = 0; i < 80000; i++)
              {
                  // Bisects when the Newton step would leave the bracket, or when it would not at
@@ -955,8 +955,8 @@ namespace SteamLib
                      if (tmp == root) return root;
                  }
                  if (Math.Abs(dx) < xacc) return root;
-                 f = fxReg2(root,temperature,entropy);
-                 df = f_xReg2(root,temperature,entropy);
+                 f = Region2EntropyResidual(root,temperature,entropy);
+                 df = Region2EntropyResidualDerivative(root,temperature,entropy);
                  if (f < 0.0)
                      xl = root;
                  else
@@ -967,10 +967,10 @@ namespace SteamLib
          }
 
          /// <summary>
-         /// Derivative of fxReg2 with respect to pressure: −tau·gammar_pitau + 1/p + gammar_pi. The
+         /// Derivative of Region2EntropyResidual with respect to pressure: −tau·gammar_pitau + 1/p + gammar_pi. The
          /// ideal-gas tau term does not depend on pressure.
          /// </summary>
-         public double f_xReg2(double pressure,double temperature,double entropy)
+         public double Region2EntropyResidualDerivative(double pressure,double temperature,double entropy)
          {
              double itow = 540 / temperature;
              GammaPiTowr = fnRegion2GammaPiTowr(pressure, temperature);
