@@ -903,47 +903,47 @@ namespace SteamLib
         }
 
         /// <summary>
-        /// Returns true when (x, y), read as pressure and temperature, is out of range. The fields
+        /// Returns true when (pressure, temperature) is out of range. The fields
         /// Inputvar1 and Inputvar2 keep the inputs.
         /// </summary>
-        public bool InputValidationPT(double x, double y)
+        public bool InputValidationPT(double pressure, double temperature)
         {
             OutOfRange97 = false;
-            Inputvar1 = x;
-            Inputvar2 = y;
-            if (x < SaturationPressure(273.15) || x > 100.0)
+            Inputvar1 = pressure;
+            Inputvar2 = temperature;
+            if (pressure < SaturationPressure(273.15) || pressure > 100.0)
             {
                 OutOfRange97 = true;
             }
-            if (y < 273.15)
+            if (temperature < 273.15)
             {
                 OutOfRange97 = true;
             }
-            if (y > 1073.15 && y <= 2273.15)
+            if (temperature > 1073.15 && temperature <= 2273.15)
             {
-                if (x > 50.0)
+                if (pressure > 50.0)
                 {
                     OutOfRange97 = true;
                 }
             }
-            if (y > 2273.15)
+            if (temperature > 2273.15)
             {
                 OutOfRange97 = true;
             }
             // This check runs last, so it clears any earlier flag for pressures from the
             // saturation pressure at 273.15 K up to 100 and temperatures from 273.15 to 1073.15.
-            if (x >= SaturationPressure(273.15) && x <= 100.0)
+            if (pressure >= SaturationPressure(273.15) && pressure <= 100.0)
             {
-                if (y >= 273.15 && y <= 1073.15)
+                if (temperature >= 273.15 && temperature <= 1073.15)
                 {
                     OutOfRange97 = false;
                 }
             }
-            if (x >= SaturationPressure(273.15) && x <= 50.0)
+            if (pressure >= SaturationPressure(273.15) && pressure <= 50.0)
             {
-                // y cannot be below 1073.15 and above 2273.15 at once, so this branch never sets
+                // T cannot be below 1073.15 and above 2273.15 at once, so this branch never sets
                 // the flag.
-                if (y < 1073.15 && y > 2273.15)
+                if (temperature < 1073.15 && temperature > 2273.15)
                 {
                     OutOfRange97 = true;
                 }
