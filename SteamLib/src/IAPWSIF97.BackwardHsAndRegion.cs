@@ -208,8 +208,8 @@ namespace SteamLib
             P = pressure;
             T = temperature;
 
-            Pi = P / 16.53;
-            Tow = 1386 / T;
+            Pi = P / Eqn7P_;
+            Tow = Eqn7T_ / T;
             GammaTow_Pi = 0;
 
             for (int i = 0; i < 34; i++)

@@ -71,7 +71,7 @@ namespace SteamLib
             // The iteration variable is the inverse reduced temperature tau = 1386/T. For example,
             // a 500 K guess gives tau = 2.772. Each derivative call converts tau back to kelvin
             // before the evaluation.
-            double T = 1386.0 / temperature;
+            double T = Eqn7T_ / temperature;
             double Tnew = 0.0;
             double GammaTow = GammaTowTow = 0.0;
             double fx, dfx;
@@ -80,13 +80,13 @@ namespace SteamLib
 
             for (int i = 0; i < 80000; i++)
             {
-                GammaTow = fnRegion1GammaTow(pressure, 1386.0 / T);
-                GammaTowTow = fnRegion1GammaTowTow(pressure, 1386.0 / T);
+                GammaTow = fnRegion1GammaTow(pressure, Eqn7T_ / T);
+                GammaTowTow = fnRegion1GammaTowTow(pressure, Eqn7T_ / T);
                 // This solves f(tau) = h*tau/(R*1386) - tau*gamma_tau = 0, which restates h =
                 // R*1386*gamma_tau. Multiplying by tau gives the derivative the (tau*gamma_tautau
                 // + gamma_tau) form used in dfx.
-                fx = (enthalpy * T / (R * 1386.0)) - T * GammaTow;
-                dfx = (enthalpy / (R * 1386.0)) - ((T* GammaTowTow) + GammaTow);
+                fx = (enthalpy * T / (R * Eqn7T_)) - T * GammaTow;
+                dfx = (enthalpy / (R * Eqn7T_)) - ((T* GammaTowTow) + GammaTow);
                 Tnew = T - fx / dfx;
                 // This writes to the console on every iteration, which can mean up to 80000 lines
                 // for one call.
@@ -107,7 +107,7 @@ namespace SteamLib
                 }
             }
            
-            return (1386.0 / Tnew);
+            return (Eqn7T_ / Tnew);
 
                 
         }
@@ -430,19 +430,19 @@ namespace SteamLib
         public double Region1NewtonsMethodTPs(double pressure, double temperature, double entropy)
         {
 
-            double T = 1386.0 / temperature;
+            double T = Eqn7T_ / temperature;
             double Tnew = 0.0;
             
             // Pi is set as the reduced pressure, but the gamma calls below receive the raw
             // pressure and do their own reduction.
-            Pi = pressure /  16.53;
+            Pi = pressure /  Eqn7P_;
             double  fx, dfx;
             
             for (int i = 0; i < 80000; i++)
             {
-                Gamma = fnRegion1Gamma(pressure, 1386.0 / T);
-                GammaTow = fnRegion1GammaTow(pressure, 1386.0 / T);
-                GammaTowTow = fnRegion1GammaTowTow(pressure, 1386.0 / T);
+                Gamma = fnRegion1Gamma(pressure, Eqn7T_ / T);
+                GammaTow = fnRegion1GammaTow(pressure, Eqn7T_ / T);
+                GammaTowTow = fnRegion1GammaTowTow(pressure, Eqn7T_ / T);
                 fx = (entropy/ R) - (T * GammaTow) + (Gamma);
                 // The -GammaTow and +GammaTow terms cancel, so dfx reduces to -tau*gamma_tautau.
                 // This is the derivative of s/R = tau*gamma_tau - gamma with respect to tau.
@@ -466,7 +466,7 @@ namespace SteamLib
                 }
             }
 
-            return (1386.0 / Tnew);
+            return (Eqn7T_ / Tnew);
 
 
         }
@@ -949,7 +949,7 @@ namespace SteamLib
             h = enthalpy;
             // collocates the estimated pressure and temperature
             Estimate[0] = num;
-            Estimate[1] = 1386.0 / num2;
+            Estimate[1] = Eqn7T_ / num2;
 
 
             double errorFx = 0.0;
@@ -977,23 +977,21 @@ namespace SteamLib
                 Pi = Estimate[0];
                 Tow = Estimate[1];
                
-                // The integer 1386 is divided by a double, so floating-point division is used
-                // here, the same as with 1386.0.
-                Gamma = fnRegion1Gamma(Estimate[0], (1386 / Estimate[1]));
-                GammaTow = fnRegion1GammaTow(Estimate[0], (1386 / Estimate[1]));
-                GammaTowTow = fnRegion1GammaTowTow(Estimate[0], (1386 / Estimate[1]));
-                GammaPi = fnRegion1GammaPi(Estimate[0], (1386 / Estimate[1]));
-                GammaTow_Pi = fnRegion1GammaTow_Pi(Estimate[0], (1386 / Estimate[1]));
+                Gamma = fnRegion1Gamma(Estimate[0], (Eqn7T_ / Estimate[1]));
+                GammaTow = fnRegion1GammaTow(Estimate[0], (Eqn7T_ / Estimate[1]));
+                GammaTowTow = fnRegion1GammaTowTow(Estimate[0], (Eqn7T_ / Estimate[1]));
+                GammaPi = fnRegion1GammaPi(Estimate[0], (Eqn7T_ / Estimate[1]));
+                GammaTow_Pi = fnRegion1GammaTow_Pi(Estimate[0], (Eqn7T_ / Estimate[1]));
 
 
                 Matrix[0] = ((s - R * ((Tow * GammaTow) - Gamma))* -1.0);
-                Matrix[1] = ((h - R * (1386.0) * GammaTow)* -1.0);
+                Matrix[1] = ((h - R * Eqn7T_ * GammaTow)* -1.0);
 
                 // The unknown is p in MPa and the gammas are pi-derivatives, pi = p/16.53.
-                Jacobian[0, 0] = (-R * ((Tow * GammaTow_Pi) - GammaPi)) / 16.53;
+                Jacobian[0, 0] = (-R * ((Tow * GammaTow_Pi) - GammaPi)) / Eqn7P_;
                 Jacobian[0, 1] = (-R * (GammaTow + Tow * GammaTowTow - GammaTow));
-                Jacobian[1, 0] = (-1386.0) * R * (GammaTow_Pi) / 16.53;
-                Jacobian[1, 1] = (-1386.0) * R * GammaTowTow;
+                Jacobian[1, 0] = (-Eqn7T_) * R * (GammaTow_Pi) / Eqn7P_;
+                Jacobian[1, 1] = (-Eqn7T_) * R * GammaTowTow;
 
                 JDeterminant = Jacobian[0, 0] * Jacobian[1, 1] - Jacobian[1, 0] * Jacobian[0, 1];
                 if (JDeterminant == 0.0)
@@ -1076,7 +1074,7 @@ namespace SteamLib
             }
 
             // converts the temperature output back to K
-            MatrixX[1] = (1386.0 / MatrixX[1]);
+            MatrixX[1] = (Eqn7T_ / MatrixX[1]);
 
             object[] myArray = new object[2];
             // Index 0 is the pressure in MPa, which the region 1 functions take. Index 1 has
