@@ -31,10 +31,10 @@ namespace SteamLib
             s = entropy;
             h = enthalpy;
 
-            Y[0] = (pressure / 1);
+            Y[0] = (pressure / Eqn32P_);
             // The unknowns are Pi = p / 1 and Tow = 1000 / T. For example, 1500 K starts Tow at
             // about 0.6667.
-            Y[1] = (1000 / temperature);
+            Y[1] = (Eqn32T_ / temperature);
 
             for (int iter = 0; iter < 100000; iter++)
             {
@@ -56,26 +56,26 @@ namespace SteamLib
                 Tow =  Y[1];
                 // The Gamma functions take a temperature, so Tow is converted back with 1000 / Tow
                 // at each call.
-                Gamma0 = fnRegion5Gamma0(Pi, 1000/Tow);
-                Gammar = fnRegion5Gammar(Pi, 1000 / Tow);
-                GammaTow0 = fnRegion5GammaTow0(Pi, 1000 / Tow);
-                GammaTowr = fnRegion5GammaTowr(Pi, 1000 / Tow);
-                GammaTowr_Pi = fnRegion5GammaPiTowr(Pi, 1000 / Tow);
-                GammaTowTow0 = fnRegion5GammaTowTow0(Pi, 1000 / Tow);
-                GammaTowTowr = fnRegion5GammaTowTowr(Pi, 1000 / Tow);
+                Gamma0 = fnRegion5Gamma0(Pi, Eqn32T_/Tow);
+                Gammar = fnRegion5Gammar(Pi, Eqn32T_ / Tow);
+                GammaTow0 = fnRegion5GammaTow0(Pi, Eqn32T_ / Tow);
+                GammaTowr = fnRegion5GammaTowr(Pi, Eqn32T_ / Tow);
+                GammaTowr_Pi = fnRegion5GammaPiTowr(Pi, Eqn32T_ / Tow);
+                GammaTowTow0 = fnRegion5GammaTowTow0(Pi, Eqn32T_ / Tow);
+                GammaTowTowr = fnRegion5GammaTowTowr(Pi, Eqn32T_ / Tow);
                 // The ideal-gas part of dGamma/dPi is exactly 1 / Pi, so it needs no function
                 // call.
                 GammaPi0 = 1 / Pi;
-                GammaPir = fnRegion5GammaPir(Pi, 1000 / Tow);
+                GammaPir = fnRegion5GammaPir(Pi, Eqn32T_ / Tow);
                 //*****************************************************************************
                 fx[0] = (-1 * (entropy - (R * (((Tow) * (GammaTow0 + GammaTowr)) - (Gamma0 + Gammar)))));       //s_HP
-                fx[1] = -1 * (enthalpy - (1000 * R * (GammaTow0 + GammaTowr)));     //h_HP
+                fx[1] = -1 * (enthalpy - (Eqn32T_ * R * (GammaTow0 + GammaTowr)));     //h_HP
 
                 //*****************************************************************************
                 Jacobian[0, 0] = (-1 * R * (((Tow) * GammaTowr_Pi) - (GammaPi0 + GammaPir)));      //s_PI
                 Jacobian[0, 1] = -1 * (R * (((Tow) * (GammaTowTow0 + GammaTowTowr))));            //s_Tow
-                Jacobian[1, 0] = -1 * (1000 * R * GammaTowr_Pi);                                   //h_PI
-                Jacobian[1, 1] = -1 * (1000 * R * (GammaTowTow0 + GammaTowTowr));                  //h_Tow
+                Jacobian[1, 0] = -1 * (Eqn32T_ * R * GammaTowr_Pi);                                   //h_PI
+                Jacobian[1, 1] = -1 * (Eqn32T_ * R * (GammaTowTow0 + GammaTowTowr));                  //h_Tow
                 //********************************************************
                 JDeterminant = Jacobian[0, 0] * Jacobian[1, 1] - Jacobian[1, 0] * Jacobian[0, 1];
                 // A singular Jacobian ends the iteration early. MatrixX then holds only the zeroed
@@ -132,7 +132,7 @@ namespace SteamLib
                 // temperature is not rejected. It resets the guess to pressure 50 and Tow
                 // 0.43991817521940920 and the loop continues from there. 1000 /
                 // 0.43991817521940920 is about 2273.15, the top of this temperature range.
-                if ((MatrixX[0] < 0) || (MatrixX[0] < 0.000611) || (MatrixX[0] > 50) || (1000 / MatrixX[1] < 0) || (1000 / MatrixX[1] <= 1073.15) || (1000 / MatrixX[1] >2273.15))
+                if ((MatrixX[0] < 0) || (MatrixX[0] < 0.000611) || (MatrixX[0] > 50) || (Eqn32T_ / MatrixX[1] < 0) || (Eqn32T_ / MatrixX[1] <= 1073.15) || (Eqn32T_ / MatrixX[1] >2273.15))
                 {
                     MatrixX[0] = 50;
                     MatrixX[1] = 0.43991817521940920;
@@ -151,7 +151,7 @@ namespace SteamLib
             }
             // The iteration works in Tow = 1000 / T, so the second unknown is turned back into a
             // temperature before returning. For example, Tow 0.5 gives 2000.
-            MatrixX[1] = (1000 / MatrixX[1]);
+            MatrixX[1] = (Eqn32T_ / MatrixX[1]);
             // Returns boxed values as { pressure, temperature }. Callers must unbox both as
             // double.
             return new object[] { MatrixX[0], MatrixX[1] };
@@ -174,14 +174,14 @@ namespace SteamLib
 
             for (int k = 0; k < NMax; k++)
             {
-                Tow = (1000 / XOld);
+                Tow = (Eqn32T_ / XOld);
                 GammaTow0 = fnRegion5GammaTow0(P, XOld);
                 GammaTowr = fnRegion5GammaTowr(P, XOld);
                 GammaTowTow0 = fnRegion5GammaTowTow0(P, XOld);
                 GammaTowTowr = fnRegion5GammaTowTowr(P, XOld);
                
 
-                fx = h - (1000 * R * (GammaTow0 + GammaTowr));
+                fx = h - (Eqn32T_ * R * (GammaTow0 + GammaTowr));
                 h_T = -R * Tow * Tow * (GammaTowTow0 + GammaTowTowr);
                 XNew = XOld + (fx / h_T);
                 // The convergence test is the relative change in X against TOL = 1e-15. If it

@@ -362,14 +362,14 @@ namespace SteamLib
             {
                 // Unlike regions 1 and 2, this loop iterates on T in kelvin directly and passes T,
                 // not tau, to the gamma functions. Tow turns the tau-derivative into dh/dT below.
-                Tow = 1000.0 / T;
+                Tow = Eqn32T_ / T;
                 GammaTow0 = fnRegion5GammaTow0(pressure, T);
                 GammaTowr = fnRegion5GammaTowr(P, T);
                 GammaTowTow0 = fnRegion5GammaTowTow0(pressure, T);
                 GammaTowTowr = fnRegion5GammaTowTowr(P, T);
                 // The residual is h - 1000*R*gamma_tau with tau = 1000/T, and dfx is dh/dT =
                 // -R*tau^2*gamma_tautau, so the step adds fx/dfx.
-                fx = (h) - 1000.0 * R * ((GammaTow0 + GammaTowr));
+                fx = (h) - Eqn32T_ * R * ((GammaTow0 + GammaTowr));
                 dfx = (-R * Tow * Tow) * ((GammaTowTow0 + GammaTowTowr));
                 Tnw = T + fx / dfx;
                 errorT = Math.Abs(Math.Abs(Tnw - T) / Tnw);
@@ -707,21 +707,21 @@ namespace SteamLib
         /// <returns> Returns temperature in K</returns>
         public double Region5NewtonsMethodTPs(double pressure, double temperature, double entropy)
         {
-            double T = 1000.0 / temperature;
+            double T = Eqn32T_ / temperature;
             double Tnew = 0.0;
 
-            Pi = pressure / 1.0;
+            Pi = pressure / Eqn32P_;
             double fx, dfx;
 
             for (int i = 0; i < 80000; i++)
             {
 
-                Gamma0 = fnRegion5Gamma0(pressure, 1000.0 / T);
-                Gammar = fnRegion5Gammar(pressure, 1000.0 / T);
-                GammaTow0 = fnRegion5GammaTow0(pressure, 1000.0 / T);
-                GammaTowr = fnRegion5GammaTowr(pressure, 1000.0 / T);
-                GammaTowTow0 = fnRegion5GammaTowTow0(pressure, 1000.0 / T);
-                GammaTowTowr = fnRegion5GammaTowTowr(pressure, 1000.0 / T);
+                Gamma0 = fnRegion5Gamma0(pressure, Eqn32T_ / T);
+                Gammar = fnRegion5Gammar(pressure, Eqn32T_ / T);
+                GammaTow0 = fnRegion5GammaTow0(pressure, Eqn32T_ / T);
+                GammaTowr = fnRegion5GammaTowr(pressure, Eqn32T_ / T);
+                GammaTowTow0 = fnRegion5GammaTowTow0(pressure, Eqn32T_ / T);
+                GammaTowTowr = fnRegion5GammaTowTowr(pressure, Eqn32T_ / T);
                 fx = (entropy / R) - (T * GammaTow0) - (T * GammaTowr) + (Gamma0) + (Gammar);
                 // The same cancellation as in region 2 leaves -tau*(gamma0_tautau + gammar_tautau)
                 // as the derivative of the entropy residual.
@@ -741,7 +741,7 @@ namespace SteamLib
                 }
             }
 
-            return (1000.0 / Tnew);
+            return (Eqn32T_ / Tnew);
 
 
         }
