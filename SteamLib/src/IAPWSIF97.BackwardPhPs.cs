@@ -170,7 +170,6 @@ namespace SteamLib
         /// <returns></returns>
         public object[] Region3NewtonMethodTPh(double pressure, double temperature, double density, double enthalpy)
         {
-            double num, num2;
             double[,] Jacobian = new double[2, 2];
             double[] Estimate = new double[2];
             double[] Matrix = new double[2];
@@ -182,15 +181,11 @@ namespace SteamLib
             double[] ErrorFx = new double[2];
             double[] ErrorX = new double[2];
 
-            num2 = temperature;
-
-            num = density;
             h = enthalpy;
             P = pressure;
             // collocates the estimated density and temperature
-            Estimate[0] = num / Rhoc;
-            // The initial guess is the temperature argument held in num2.
-            Estimate[1] = Tc / num2;
+            Estimate[0] = density / Rhoc;
+            Estimate[1] = Tc / temperature;
 
 
             double errorFx = 0.0;
@@ -533,7 +528,6 @@ namespace SteamLib
         /// <returns></returns>
         public object[] Region3NewtonMethodTPs(double pressure, double temperature, double density, double entropy)
         {
-            double num, num2;
             double[,] Jacobian = new double[2, 2];
             double[] Estimate = new double[2];
             double[] Matrix = new double[2];
@@ -545,15 +539,11 @@ namespace SteamLib
             double[] ErrorFx = new double[2];
             double[] ErrorX = new double[2];
 
-            num2 = temperature;
-
-            num = density;
             s = entropy;
             P = pressure;
             // collocates the estimated density and temperature
-            Estimate[0] = num / Rhoc;
-            // As in the enthalpy variant, the start temperature is the argument held in num2.
-            Estimate[1] = Tc / num2;
+            Estimate[0] = density / Rhoc;
+            Estimate[1] = Tc / temperature;
 
 
             double errorFx = 0.0;
@@ -934,7 +924,6 @@ namespace SteamLib
         /// <returns>Returns object array - Pressure at array index 0, Temperature in K at array index 1</returns>
         public object[] Region1NewtonMethodPThs(double pressure, double temperature, double enthalpy, double entropy)
         {
-            double num, num2;
             double[,] Jacobian = new double[2, 2];
             double[] Estimate = new double[2];
             double[] Matrix = new double[2];
@@ -943,13 +932,11 @@ namespace SteamLib
             double[] xMinus1 = new double[2];
             double[,] A = new double[2, 2];
 
-            num = pressure;
-            num2 = temperature;
             s = entropy;
             h = enthalpy;
             // collocates the estimated pressure and temperature
-            Estimate[0] = num;
-            Estimate[1] = Eqn7T_ / num2;
+            Estimate[0] = pressure;
+            Estimate[1] = Eqn7T_ / temperature;
 
 
             double errorFx = 0.0;
@@ -1095,7 +1082,6 @@ namespace SteamLib
         /// <returns>Returns object array - Pressure in MPa at array index 0, Temperature in K at array index 1</returns>
         public object[] Region2NewtonMethodPThs(double pressure, double temperature, double enthalpy, double entropy)
         {
-            double num, num2;
             double[,] Jacobian = new double[2, 2];
             double[] Estimate = new double[2];
             double[] Matrix = new double[2];
@@ -1104,13 +1090,11 @@ namespace SteamLib
             double[] xMinus1 = new double[2];
             double[,] A = new double[2, 2];
 
-            num = pressure;
-            num2 = temperature;
             s = entropy;
             h = enthalpy;
             // collocates the estimated pressure and temperature
-            Estimate[0] = num / 1.0;
-            Estimate[1] = 540.0 / num2;
+            Estimate[0] = pressure / 1.0;
+            Estimate[1] = 540.0 / temperature;
 
 
             double errorFx = 0.0;
@@ -1256,7 +1240,6 @@ namespace SteamLib
         /// <returns>Returns object array - Temperature in K at array index 0, Density in kg/m^3 at array index 1</returns>
         public object[] Region3NewtonMethodPThs(double density, double temperature, double enthalpy, double entropy)
         {
-            double num, num2;
             double[,] Jacobian = new double[2, 2];
             double[] Estimate = new double[2];
             double[] Matrix = new double[2];
@@ -1265,13 +1248,11 @@ namespace SteamLib
             double[] xMinus1 = new double[2];
             double[,] A = new double[2, 2];
 
-            num = density;
-            num2 = temperature;
             s = entropy;
             h = enthalpy;
             // collocates the estimated density and temperature
-            Estimate[0] = Tc / num2;
-            Estimate[1] = num / Rhoc;
+            Estimate[0] = Tc / temperature;
+            Estimate[1] = density / Rhoc;
 
 
             double errorFx = 0.0;
