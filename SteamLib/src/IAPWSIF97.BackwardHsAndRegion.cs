@@ -12,22 +12,17 @@ namespace SteamLib
      /// </summary>
      public object[] Region5NewtonMethodPThs(double pressure, double temperature,double enthalpy, double entropy)
         {
-            double P0, T0;
             double[,] Jacobian = new double[2, 2];
             double[] fx = new double[2];
             double[] Y = new double[2];
 
             double[,] J = new double[2, 2];
-            double[,] InverseJacobian = new double[2, 2];
-            double[] fx_new = new double[2];
 
             double[] DerivTimesInvJacobian = new double[2];
             double[] error = new double[2];
             double[] error2 = new double[2];
             double Abserror, maxerror2;
 
-            P0 = pressure;
-            T0 = temperature;
             s = entropy;
             h = enthalpy;
 
@@ -48,7 +43,6 @@ namespace SteamLib
                         DerivTimesInvJacobian[j] = 0;
                         Jacobian[j, k] = 0;
                         J[j, k] = 0;
-                        InverseJacobian[j, k] = 0;
                         MatrixX[j] = 0;
                     }
                 }

@@ -76,7 +76,6 @@ namespace SteamLib
             double GammaTow = GammaTowTow = 0.0;
             double fx, dfx;
             double epsilon = 0.000000000000001;
-            double errorT;
 
             for (int i = 0; i < 80000; i++)
             {

@@ -388,8 +388,6 @@ namespace SteamLib
         /// <returns>Temperature, region, density</returns>
         public object[] BoundaryRangeTph(double pressure, double enthalpy, int method)
         {
-            // d1 is never read. The result array is built at the end.
-            object[] d1 = new object[0]; 
             P = pressure;
             h = enthalpy;
             // A state that matches no branch gives region 0 and T = 0, not an earlier call's.
