@@ -905,7 +905,7 @@ namespace SteamLib
                         }
 
                     }
-                    if ((P > 22.064) && (P <= 22.11))      //Eqtn from Subregion3u to 3z
+                    if ((P > Pc) && (P <= 22.11))      //Eqtn from Subregion3u to 3z
                     {
                         if (T > T3qu && T <= T3uv)
                         {
@@ -949,7 +949,7 @@ namespace SteamLib
                     Ts = SaturationTemperature(P);
                     if (T <= Ts)
                     {
-                        if ((P > 21.93161551) && (P <= 22.064))    //Eqtn from Subregion3u to 3c ,Subregion y
+                        if ((P > 21.93161551) && (P <= Pc))    //Eqtn from Subregion3u to 3c ,Subregion y
                         {
                             if (T > T3qu && T <= T3uv)
                             {
@@ -981,7 +981,7 @@ namespace SteamLib
                     if (T >= Ts)
                     {
 
-                        if ((P > 21.90096265) && (P <= 22.064))    //Eqtn from Subregion3c to 3z ,Subregion 3x
+                        if ((P > 21.90096265) && (P <= Pc))    //Eqtn from Subregion3c to 3z ,Subregion 3x
                         {
                             if (T <= T3wx)
                             {

@@ -289,7 +289,7 @@ namespace SteamLib
                             Region = 3;
                         }
                     }
-                    if (pressure > 22.064 && pressure <= 22.11)
+                    if (pressure > Pc && pressure <= 22.11)
                     {
                         if (temperature > T3qu && temperature <= T3uv)
                         {
@@ -320,7 +320,7 @@ namespace SteamLib
                     // == Ts.
                     if (temperature <= Ts)
                     {
-                        if (pressure > 21.93161551 && pressure <= 22.064)
+                        if (pressure > 21.93161551 && pressure <= Pc)
                         {
                             if (temperature > T3qu && temperature <= T3uv)
                             {
@@ -346,7 +346,7 @@ namespace SteamLib
                     }
                     if (temperature >= Ts)
                     {
-                        if (pressure > 21.90096265 && pressure <= 22.064)
+                        if (pressure > 21.90096265 && pressure <= Pc)
                         {
                             if (temperature <= T3wx)
                             {
