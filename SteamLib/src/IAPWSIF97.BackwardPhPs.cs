@@ -172,11 +172,9 @@ namespace SteamLib
             double[,] Jacobian = new double[2, 2];
             double[] Estimate = new double[2];
             double[] Matrix = new double[2];
-            double[,] JacobianInverse = new double[2, 2];
             double[,] JacobianInverseMinus = new double[2, 2];
             double[] xMinus1 = new double[2];
             double[] xnew = new double[2];
-            double[,] A = new double[2, 2];
             double[] ErrorFx = new double[2];
             double[] ErrorX = new double[2];
 
@@ -201,8 +199,6 @@ namespace SteamLib
                         xMinus1[i] = 0.0;
                         Jacobian[i, j] = 0.0;
                         JacobianInverseMinus[i, j] = 0.0;
-                        JacobianInverse[i, j] = 0.0;
-                        A[i, j] = 0.0;
                         xnew[i] = 0.0;
                     }
                 }
@@ -530,11 +526,9 @@ namespace SteamLib
             double[,] Jacobian = new double[2, 2];
             double[] Estimate = new double[2];
             double[] Matrix = new double[2];
-            double[,] JacobianInverse = new double[2, 2];
             double[,] JacobianInverseMinus = new double[2, 2];
             double[] xMinus1 = new double[2];
             double[] xnew = new double[2];
-            double[,] A = new double[2, 2];
             double[] ErrorFx = new double[2];
             double[] ErrorX = new double[2];
 
@@ -556,8 +550,6 @@ namespace SteamLib
                         xMinus1[i] = 0.0;
                         Jacobian[i, j] = 0.0;
                         JacobianInverseMinus[i, j] = 0.0;
-                        JacobianInverse[i, j] = 0.0;
-                        A[i, j] = 0.0;
                         xnew[i] = 0.0;
                     }
                 }
@@ -926,10 +918,8 @@ namespace SteamLib
             double[,] Jacobian = new double[2, 2];
             double[] Estimate = new double[2];
             double[] Matrix = new double[2];
-            double[,] JacobianInverse = new double[2, 2];
             double[,] JacobianInverseMinus = new double[2, 2];
             double[] xMinus1 = new double[2];
-            double[,] A = new double[2, 2];
 
             s = entropy;
             h = enthalpy;
@@ -952,8 +942,6 @@ namespace SteamLib
                         xMinus1[i] = 0.0;
                         Jacobian[i, j] = 0.0;
                         JacobianInverseMinus[i, j] = 0.0;
-                        JacobianInverse[i, j] = 0.0;
-                        A[i, j] = 0.0;
                         // MatrixX is a class field and not a local, so each call overwrites it.
                         // Concurrent calls on one instance would interfere with each other.
                         MatrixX[i] = 0.0;
@@ -1084,10 +1072,8 @@ namespace SteamLib
             double[,] Jacobian = new double[2, 2];
             double[] Estimate = new double[2];
             double[] Matrix = new double[2];
-            double[,] JacobianInverse = new double[2, 2];
             double[,] JacobianInverseMinus = new double[2, 2];
             double[] xMinus1 = new double[2];
-            double[,] A = new double[2, 2];
 
             s = entropy;
             h = enthalpy;
@@ -1110,8 +1096,6 @@ namespace SteamLib
                         xMinus1[i] = 0.0;
                         Jacobian[i, j] = 0.0;
                         JacobianInverseMinus[i, j] = 0.0;
-                        JacobianInverse[i, j] = 0.0;
-                        A[i, j] = 0.0;
                         MatrixX[i] = 0.0;
                     }
                 }
@@ -1242,10 +1226,8 @@ namespace SteamLib
             double[,] Jacobian = new double[2, 2];
             double[] Estimate = new double[2];
             double[] Matrix = new double[2];
-            double[,] JacobianInverse = new double[2, 2];
             double[,] JacobianInverseMinus = new double[2, 2];
             double[] xMinus1 = new double[2];
-            double[,] A = new double[2, 2];
 
             s = entropy;
             h = enthalpy;
@@ -1268,8 +1250,6 @@ namespace SteamLib
                         xMinus1[i] = 0.0;
                         Jacobian[i, j] = 0.0;
                         JacobianInverseMinus[i, j] = 0.0;
-                        JacobianInverse[i, j] = 0.0;
-                        A[i, j] = 0.0;
                         MatrixX[i] = 0.0;
                     }
                 }
