@@ -481,13 +481,13 @@ namespace SteamLib
                         if (method == 0)
                         {
                             P = Region3bBackCalcPhs(enthalpy, entropy);
-                            T = Region3bBackCaclTph(P, enthalpy);
+                            T = Region3bBackCalcTph(P, enthalpy);
                             Rho = -1.0;
                         }
                         if (method == 1)
                         {
                             P = Region3bBackCalcPhs(enthalpy, entropy);
-                            T = Region3bBackCaclTph(P, enthalpy);
+                            T = Region3bBackCalcTph(P, enthalpy);
                             // Region 3 Newton runs on density and temperature. The backward v(P,T)
                             // supplies the density starting guess, and the pressure is rebuilt
                             // from the converged density and temperature.
@@ -512,13 +512,13 @@ namespace SteamLib
                     if (method == 0)
                     {
                         P = Region3bBackCalcPhs(enthalpy, entropy);
-                        T = Region3bBackCaclTph(P, enthalpy);
+                        T = Region3bBackCalcTph(P, enthalpy);
                         Rho = -1.0;
                     }
                     if (method == 1)
                     {
                         P = Region3bBackCalcPhs(enthalpy, entropy);
-                        T = Region3bBackCaclTph(P, enthalpy);
+                        T = Region3bBackCalcTph(P, enthalpy);
                         Rho = 1 / vRegion3BackwardCalc(P, T);
                         Result = Region3NewtonMethodPThs(Rho, T, enthalpy, entropy);
                         T = (double)Result[0];
@@ -536,13 +536,13 @@ namespace SteamLib
                     if (method == 0)
                     {
                         P = Region3bBackCalcPhs(enthalpy, entropy);
-                        T = Region3bBackCaclTph(P, enthalpy);
+                        T = Region3bBackCalcTph(P, enthalpy);
                         Rho = -1.0;
                     }
                     if (method == 1)
                     {
                         P = Region3bBackCalcPhs(enthalpy, entropy);
-                        T = Region3bBackCaclTph(P, enthalpy);
+                        T = Region3bBackCalcTph(P, enthalpy);
                         Rho = 1 / vRegion3BackwardCalc(P, T);
                         Result = Region3NewtonMethodPThs(Rho, T, enthalpy, entropy);
                         T = (double)Result[0];
@@ -561,13 +561,13 @@ namespace SteamLib
                     if (method == 0)
                     {
                         P = Region3aBackCalcPhs(enthalpy, entropy);
-                        T = Region3aBackCaclTph(P, enthalpy);
+                        T = Region3aBackCalcTph(P, enthalpy);
                         Rho = -1.0;
                     }
                     if (method == 1)
                     {
                         P = Region3aBackCalcPhs(enthalpy, entropy);
-                        T = Region3aBackCaclTph(P, enthalpy);
+                        T = Region3aBackCalcTph(P, enthalpy);
                         Rho = 1 / vRegion3BackwardCalc(P, T);
                         Result = Region3NewtonMethodPThs(Rho, T, enthalpy, entropy);
                         T = (double)Result[0];
@@ -585,13 +585,13 @@ namespace SteamLib
                     if (method == 0)
                     {
                         P = Region3aBackCalcPhs(enthalpy, entropy);
-                        T = Region3aBackCaclTph(P, enthalpy);
+                        T = Region3aBackCalcTph(P, enthalpy);
                         Rho = -1.0;
                     }
                     if (method == 1)
                     {
                         P = Region3aBackCalcPhs(enthalpy, entropy);
-                        T = Region3aBackCaclTph(P, enthalpy);
+                        T = Region3aBackCalcTph(P, enthalpy);
                         Rho = 1 / vRegion3BackwardCalc(P, T);
                         Result = Region3NewtonMethodPThs(Rho, T, enthalpy, entropy);
                         T = (double)Result[0];

@@ -499,11 +499,11 @@ namespace SteamLib
                                     Region = 3;
                                     if (method == 0)
                                     {
-                                        T = Region3aBackCaclTph(pressure, enthalpy);
+                                        T = Region3aBackCalcTph(pressure, enthalpy);
                                     }
                                     if (method == 1)
                                     {
-                                        T = Region3aBackCaclTph(pressure, enthalpy);
+                                        T = Region3aBackCalcTph(pressure, enthalpy);
                                         Rho = Region3aBackCalcvPh(pressure, enthalpy);
                                         // Newton refinement for region 3 works on both density and
                                         // temperature. It returns density in element 0 and
@@ -519,11 +519,11 @@ namespace SteamLib
                                     Region = 3;
                                     if (method == 0)
                                     {
-                                        T = Region3bBackCaclTph(pressure, enthalpy);
+                                        T = Region3bBackCalcTph(pressure, enthalpy);
                                     }
                                     if (method == 1)
                                     {
-                                        T = Region3bBackCaclTph(pressure, enthalpy);
+                                        T = Region3bBackCalcTph(pressure, enthalpy);
                                         Rho = Region3bBackCalcvPh(pressure, enthalpy);
                                         d = Region3NewtonMethodTPh(pressure, T, Rho, enthalpy);
                                         this.Rho = (double)d[0];
@@ -543,11 +543,11 @@ namespace SteamLib
                                         Region = 3;
                                         if (method == 0)
                                         {
-                                            T = Region3aBackCaclTph(pressure, enthalpy);
+                                            T = Region3aBackCalcTph(pressure, enthalpy);
                                         }
                                         if (method == 1)
                                         {
-                                            T = Region3aBackCaclTph(pressure, enthalpy);
+                                            T = Region3aBackCalcTph(pressure, enthalpy);
                                             Rho = Region3aBackCalcvPh(pressure, enthalpy);
                                             d = Region3NewtonMethodTPh(pressure, T, Rho, enthalpy);
                                             this.Rho = (double)d[0];
@@ -559,11 +559,11 @@ namespace SteamLib
                                         Region = 3;
                                         if (method == 0)
                                         {
-                                            T = Region3bBackCaclTph(pressure, enthalpy);
+                                            T = Region3bBackCalcTph(pressure, enthalpy);
                                         }
                                         if (method == 1)
                                         {
-                                            T = Region3bBackCaclTph(pressure, enthalpy);
+                                            T = Region3bBackCalcTph(pressure, enthalpy);
                                             Rho = Region3bBackCalcvPh(pressure, enthalpy);
                                             d = Region3NewtonMethodTPh(pressure, T, Rho, enthalpy);
                                             this.Rho = (double)d[0];

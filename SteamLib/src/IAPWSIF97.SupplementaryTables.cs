@@ -18,7 +18,7 @@ namespace SteamLib
         /// <param name="press">Pressure in MPa.</param>
         /// <param name="enthalpy">Enthalpy in KJ/kg.</param>
         /// <returns>Temperature in K.</returns>
-        public double Region3aBackCaclTph(double press, double enthalpy)
+        public double Region3aBackCalcTph(double press, double enthalpy)
         {
             Pi = press / 100.0;
             Eta = enthalpy / 2300.0;
@@ -40,7 +40,7 @@ namespace SteamLib
         /// <param name="press">Pressure in MPa.</param>
         /// <param name="enthalpy">Enthalpy in KJ/kg.</param>
         /// <returns>Temperature in K.</returns>
-        public double Region3bBackCaclTph(double press, double enthalpy)
+        public double Region3bBackCalcTph(double press, double enthalpy)
         {
             Pi = press / 100.0;
             Eta = enthalpy / 2800.0;

@@ -105,7 +105,7 @@ namespace SteamLib
         public double n2;
         /// <summary>
         /// The region is set by CallFunc, by the boundary lookups in CallPropertyCalc and by
-        /// CallFuncStaturation, which leaves it at 2.
+        /// CallFuncSaturation, which leaves it at 2.
         /// </summary>
         public int region;
 
@@ -1851,11 +1851,11 @@ namespace SteamLib
                     T = NewIAPWS97.SaturationTemperature(P);
 
                     // The band between the saturation pressures at 273.15 K and 623.15 K is where
-                    // both phases are computed from regions 1 and 2 by CallFuncStaturation.
+                    // both phases are computed from regions 1 and 2 by CallFuncSaturation.
                     if (P >= NewIAPWS97.SaturationPressure(273.15)
                         && P <= NewIAPWS97.SaturationPressure(623.15))
                     {
-                        CallFuncStaturation(P, T, Method, Maxwell, lightlamda);
+                        CallFuncSaturation(P, T, Method, Maxwell, lightlamda);
                     }
                     else if (P > NewIAPWS97.SaturationPressure(623.15)
                         && P <= NewIAPWS97.Pc)
@@ -1889,7 +1889,7 @@ namespace SteamLib
 
                     if (T >= 273.15 && T <= 623.15)
                     {
-                        CallFuncStaturation(P, T, Method, Maxwell, lightlamda);
+                        CallFuncSaturation(P, T, Method, Maxwell, lightlamda);
                     }
                     break;
             }
@@ -1949,7 +1949,7 @@ namespace SteamLib
         /// by evaluating the same (P,T) once in region 1 and once in region 2. The region field is
         /// left at 2 when the method returns.
         /// </summary>
-        public void CallFuncStaturation(double P, double T, int Method, int Maxwell, double lightlamda)
+        public void CallFuncSaturation(double P, double T, int Method, int Maxwell, double lightlamda)
         {
             // Region 1 is the liquid formulation, so this first block yields saturated-liquid
             // values.

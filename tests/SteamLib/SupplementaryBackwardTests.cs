@@ -24,7 +24,7 @@ namespace SteamXL.Tests
         public void Region3_T_ph(string sub, double p, double h, double expected)
         {
             var w = new IAPWSIF97();
-            double T = sub == "3a" ? w.Region3aBackCaclTph(p, h) : w.Region3bBackCaclTph(p, h);
+            double T = sub == "3a" ? w.Region3aBackCalcTph(p, h) : w.Region3bBackCalcTph(p, h);
             AssertRel(expected, T);
         }
 
