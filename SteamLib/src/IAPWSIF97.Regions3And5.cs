@@ -777,43 +777,43 @@ namespace SteamLib
         {
             double Pi = pressure / Eqn16P_;
             double Tow = Eqn16T_ / temperature;
-            double Temp1 = 0;
+            double _Sum = 0;
 
             for (int i = 0; i < 9; i++)
             {
-                Temp1 = Temp1 + Table10n0Array[i] * Math.Pow(Tow, Table10J0Array[i]);
+                _Sum = _Sum + Table10n0Array[i] * Math.Pow(Tow, Table10J0Array[i]);
             }
 
             // Ideal-gas Gamma0 = ln(Pi) + sum n*Tau^J; Pi must be positive or Math.Log gives NaN
             // or -Infinity.
-            Gamma0 = Math.Log(Pi) + Temp1;
+            Gamma0 = Math.Log(Pi) + _Sum;
             return Gamma0;
         }
 
         public double fnRegion2GammaTow0(double temperature)
         {
             double Tow = Eqn16T_ / temperature;
-            double Temp1 = 0;
+            double _Sum = 0;
 
             for (int i = 0; i < 9; i++)
             {
-                Temp1 = Temp1 + Table10n0Array[i] * Table10J0Array[i] * Math.Pow(Tow, Table10J0Array[i] - 1);
+                _Sum = _Sum + Table10n0Array[i] * Table10J0Array[i] * Math.Pow(Tow, Table10J0Array[i] - 1);
             }
 
-            return Temp1;
+            return _Sum;
         }
 
         public double fnRegion2GammaTowTow0(double temperature)
         {
             double Tow = Eqn16T_ / temperature;
-            double Temp1 = 0;
+            double _Sum = 0;
 
             for (int i = 0; i < 9; i++)
             {
-                Temp1 = Temp1 + Table10n0Array[i] * Table10J0Array[i] * (Table10J0Array[i] - 1) * Math.Pow(Tow, Table10J0Array[i] - 2);
+                _Sum = _Sum + Table10n0Array[i] * Table10J0Array[i] * (Table10J0Array[i] - 1) * Math.Pow(Tow, Table10J0Array[i] - 2);
             }
 
-            return Temp1;
+            return _Sum;
         }
 
         public double fnRegion2Gammar(double pressure, double temperature)
@@ -919,16 +919,16 @@ namespace SteamLib
         {
             double _Pi = pressure / Eqn16P_;
             double _Tow = Eqn16T_ / temperature;
-            double Temp1 = 0;
+            double _Sum = 0;
 
             for (int i = 0; i < 9; i++)
             {
                 // Metastable ideal part uses its own coefficient table but the same exponents as
                 // the stable one.
-                Temp1 = Temp1 + Table10n0MetaArray[i] * Math.Pow(_Tow, Table10J0Array[i]);
+                _Sum = _Sum + Table10n0MetaArray[i] * Math.Pow(_Tow, Table10J0Array[i]);
             }
 
-            return Math.Log(_Pi) + Temp1;
+            return Math.Log(_Pi) + _Sum;
         }
 
         public double fnRegion2MetaGammaPi0(double pressure, double temperature)
@@ -945,27 +945,27 @@ namespace SteamLib
         public double fnRegion2MetaGammaTow0(double pressure, double temperature)
         {
             double _Tow = Eqn16T_ / temperature;
-            double Temp1 = 0;
+            double _Sum = 0;
 
             for (int i = 0; i < 9; i++)
             {
-                Temp1 = Temp1 + Table10n0MetaArray[i] * Table10J0Array[i] * Math.Pow(_Tow, Table10J0Array[i] - 1);
+                _Sum = _Sum + Table10n0MetaArray[i] * Table10J0Array[i] * Math.Pow(_Tow, Table10J0Array[i] - 1);
             }
 
-            return Temp1;
+            return _Sum;
         }
 
         public double fnRegion2MetaGammaTowTow0(double pressure, double temperature)
         {
             double _Tow = Eqn16T_ / temperature;
-            double Temp1 = 0;
+            double _Sum = 0;
 
             for (int i = 0; i < 9; i++)
             {
-                Temp1 = Temp1 + Table10n0MetaArray[i] * Table10J0Array[i] * (Table10J0Array[i] - 1) * Math.Pow(_Tow, Table10J0Array[i] - 2);
+                _Sum = _Sum + Table10n0MetaArray[i] * Table10J0Array[i] * (Table10J0Array[i] - 1) * Math.Pow(_Tow, Table10J0Array[i] - 2);
             }
 
-            return Temp1;
+            return _Sum;
         }
 
         public double fnRegion2MetaGammar(double pressure, double temperature)
