@@ -193,7 +193,7 @@ namespace SteamLib
         //Unknown: Saturation Pressure, Saturation Density Liquid and Saturation Density Vapour
         public object[] MaxwellConditionSatT(double temperature)
         {
-            // This uses the same Newton system as MaxwellConditionSatT's pressure counterpart, but
+            // This uses the same Newton system as its pressure counterpart MaxwellConditionSatP, but
             // temperature is fixed from the argument. It writes the same shared fields.
             IAPWS95 newIAPWS95 = new IAPWS95();
             T = temperature;
